@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 
 namespace UnityEngine {
 
@@ -54,9 +55,13 @@ namespace UnityEngine {
 		// One frame of 1/60 s: Start, OnMouseDown, Update, coroutines, then Destroy and a level load.
 		public static void Frame (Vector3 mousePosition, bool mouseButton) {
 			Input.Set (mousePosition, mouseButton);
-			List<MonoBehaviour> behaviours = objects.SelectMany (o => o.components).OfType<MonoBehaviour> ().ToList ();
-			foreach (MonoBehaviour b in behaviours)
-				if (!b.started && Live (b)) { b.started = true; Call (b, "Start"); }
+			// A component added during Start (a scene object's, found on lookup) starts in this frame too.
+			List<MonoBehaviour> behaviours, starting;
+			do {
+				behaviours = objects.SelectMany (o => o.components).OfType<MonoBehaviour> ().ToList ();
+				starting = behaviours.Where (b => !b.started && Live (b)).ToList ();
+				foreach (MonoBehaviour b in starting) { b.started = true; Call (b, "Start"); }
+			} while (starting.Count > 0);
 			if (Input.GetMouseButtonDown (0) && Camera.main != null) {
 				Vector2 point = Camera.main.ScreenToWorldPoint (mousePosition);
 				foreach (GameObject o in objects.ToList ())
@@ -94,7 +99,7 @@ namespace UnityEngine {
 			try {
 				method.Invoke (component, null);
 			} catch (TargetInvocationException e) {
-				throw e.InnerException;
+				ExceptionDispatchInfo.Capture (e.InnerException).Throw ();
 			}
 		}
 	}
