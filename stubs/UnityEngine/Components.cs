@@ -76,7 +76,7 @@ namespace UnityEngine {
 
 		public void Play () { isPlaying = clip != null; }
 		public void Stop () { isPlaying = false; }
-		public void PlayOneShot (AudioClip clip) { }
+		public void PlayOneShot (AudioClip oneShot) { isPlaying = isPlaying || oneShot != null; }
 	}
 
 	public class Animator : Behaviour {
