@@ -55,6 +55,8 @@ namespace UnityEngine {
 		// One frame of 1/60 s: Start, OnMouseDown, Update, coroutines, then Destroy and a level load.
 		public static void Frame (Vector3 mousePosition, bool mouseButton) {
 			Input.Set (mousePosition, mouseButton);
+			// Coroutines started during this frame resume from the next one, as in Unity.
+			List<(MonoBehaviour b, IEnumerator routine)> running = objects.SelectMany (o => o.components).OfType<MonoBehaviour> ().SelectMany (b => b.coroutines.Select (r => (b, r))).ToList ();
 			// A component added during Start (a scene object's, found on lookup) starts in this frame too.
 			List<MonoBehaviour> behaviours, starting;
 			do {
@@ -70,9 +72,8 @@ namespace UnityEngine {
 			}
 			foreach (MonoBehaviour b in behaviours)
 				if (b.started && Live (b)) Call (b, "Update");
-			foreach (MonoBehaviour b in behaviours)
-				foreach (IEnumerator routine in b.coroutines.ToList ())
-					if (!b.destroyed && b.gameObject.activeInHierarchy && !routine.MoveNext ()) b.coroutines.Remove (routine);
+			foreach ((MonoBehaviour b, IEnumerator routine) in running)
+				if (!b.destroyed && b.gameObject.activeInHierarchy && !routine.MoveNext ()) b.coroutines.Remove (routine);
 			foreach (Object o in destroyQueue.ToList ()) {
 				if (o is GameObject) Discard ((GameObject) o);
 				else { o.destroyed = true; if (o is Component) ((Component) o).gameObject.components.Remove ((Component) o); }
