@@ -23,6 +23,7 @@ namespace UnityEngine {
 
 		// Clears every object and setting, for a new boot.
 		public static void Reset () {
+			foreach (GameObject o in objects) Discard (o);
 			objects.Clear ();
 			destroyQueue.Clear ();
 			levelToLoad = null;
