@@ -2041,7 +2041,7 @@ public partial class GameScript : MonoBehaviour
             else
             {
                 // After the tutorial, the last panels and the overlay fade out. Once tutorial17 is
-                // gone, the tutorial-on flag is saved as 0 to PlayerPrefs, so later runs skip the
+                // gone, the tutorial-off flag is saved as 1 to PlayerPrefs, so later runs skip the
                 // tutorial.
                 if (this.tutorial17.activeInHierarchy)
                 {
@@ -2055,7 +2055,7 @@ public partial class GameScript : MonoBehaviour
                     {
                         this.tutorial17.SetActive(false);
                         GlobalsScript.tutorialOn = false;
-                        PlayerPrefs.SetInt("com.zallerex.lastaceofspace.tutorialon", GlobalsScript.tutorialOn ? 1 : 0);
+                        PlayerPrefs.SetInt("com.zallerex.lastaceofspace.tutorialoff", GlobalsScript.tutorialOn ? 0 : 1);
                     }
                 }
 

@@ -1,0 +1,99 @@
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+// Jobs 11 to 13: tutorial, pause, game over (retry and quit).
+public class EndTests {
+	static GameScript Game () { return GameObject.Find ("GameController").GetComponent<GameScript> (); }
+	static FieldInfo Field (string name) { return typeof (GameScript).GetField (name, BindingFlags.Instance | BindingFlags.NonPublic); }
+	static object Get (string field) { return Field (field).GetValue (Game ()); }
+	static void Set (string field, object value) { Field (field).SetValue (Game (), value); }
+	static GameObject Obj (string field) { return (GameObject) Get (field); }
+
+	// The plug-in stand-in's leaderboards (best score per board).
+	static Dictionary<string, long> Board () {
+		return (Dictionary<string, long>) typeof (GooglePlayManager).GetField ("bestScores", BindingFlags.Instance | BindingFlags.NonPublic).GetValue (SA_Singleton<GooglePlayManager>.instance);
+	}
+
+	// Boots with these settings and starts a run: intro skipped, MainGame loaded, cut scene skipped.
+	static void StartRun (params string[] prefs) {
+		Play.Boot (prefs);
+		Play.Input ("tap 300 300");
+		Play.UntilLoaded ("MainMenu");
+		EnterGame ();
+	}
+
+	static void EnterGame () {
+		Application.LoadLevel ("MainGame");
+		Play.UntilLoaded ("MainGame");
+		Play.Input ("wait 0.1");
+		Vector3 skip = GameObject.Find ("skipText").transform.position;
+		Play.Place ("skipText", skip.x, skip.y);
+		Play.Input ("tap " + Play.At (skip.x, skip.y), "wait 0.5");
+	}
+
+	// A button on a menu (the pause menu, the game-over screen), where the scene file puts it.
+	static void Button (string name, GameObject menu, float x, float y) {
+		Play.Place (name, x, y).transform.parent = menu.transform;
+		GameObject.Find (name).transform.localPosition = new Vector3 (x, y, 0);
+	}
+
+	// Runs until the hero has fallen down a gap laid under him.
+	static void FallDownGap () {
+		Obj ("gap1").SetActive (true);
+		Play.Place ("gap1", -280, -235);
+		Play.Input ("wait 1.5");
+	}
+
+	static string Digits (GameObject score) {
+		string drawn = "";
+		for (int digit = 5; digit >= 1; digit--) {
+			GameObject slot = score.transform.Find ("ScoreDigit" + digit).gameObject;
+			if (slot.activeSelf) drawn += slot.GetComponent<SpriteRenderer> ().sprite.name.Substring ("numbers-hd_".Length);
+		}
+		return drawn;
+	}
+
+	[Fact]
+	public void Tutorial_runs_its_steps_and_at_its_end_is_saved_off_for_the_next_boot () {
+		StartRun ();
+		Assert.True (Obj ("tutorial1").activeSelf);
+		Assert.True (Obj ("blackBehindScreen").activeSelf);
+		Play.Input ("wait 9");
+		Assert.Equal (2, Get ("tutorialState"));
+		Assert.True (Obj ("tutorial3").activeSelf);
+		Assert.True (Obj ("jumpLeftButton").activeSelf);
+
+		// Step 2 stops the world when a gap comes near and waits for a jump.
+		Obj ("gap1").SetActive (true);
+		Play.Place ("gap1", -210, -235);
+		Play.Input ("wait 0.2");
+		Vector3 floor = Obj ("floor_1").transform.position;
+		Play.Input ("wait 0.5");
+		Assert.True ((bool) Get ("pauseTutorial"));
+		Assert.Equal (floor, Obj ("floor_1").transform.position);
+		Play.Place ("jumpLeftButton", -403.2f, -240);
+		Play.Input ("tap " + Play.At (-403.2f, -240));
+		Assert.False ((bool) Get ("pauseTutorial"));
+		Assert.True (Obj ("great").activeSelf);
+
+		// Steps 3 to 13 move on with the modules the run pulls; the last step ends on its timer.
+		Set ("tutorialState", 14);
+		Play.Input ("wait 1");
+		Assert.True (Obj ("tutorial17").activeSelf);
+		Assert.True (GlobalsScript.tutorialOn);
+		Play.Input ("wait 6");
+		Assert.False (Obj ("tutorial17").activeSelf);
+		Assert.False (GlobalsScript.tutorialOn);
+		Assert.Equal ("1", Play.Saved ("tutorialoff"));
+
+		Program.Boot ();
+		Assert.False (GlobalsScript.tutorialOn);
+		Play.Input ("tap 300 300");
+		Play.UntilLoaded ("MainMenu");
+		EnterGame ();
+		Assert.Equal (19, Get ("tutorialState"));
+		Assert.False (Obj ("tutorial1").activeSelf);
+	}
+}
