@@ -34,9 +34,11 @@ public class EndTests {
 	}
 
 	// A button on a menu (the pause menu, the game-over screen), where the scene file puts it.
-	static void Button (string name, GameObject menu, float x, float y) {
-		Play.Place (name, x, y).transform.parent = menu.transform;
-		GameObject.Find (name).transform.localPosition = new Vector3 (x, y, 0);
+	static GameObject Button (string name, GameObject menu, float x, float y) {
+		GameObject button = Play.Place (name, x, y);
+		button.transform.parent = menu.transform;
+		button.transform.localPosition = new Vector3 (x, y, 0);
+		return button;
 	}
 
 	// Runs until the hero has fallen down a gap laid under him.
@@ -95,5 +97,52 @@ public class EndTests {
 		EnterGame ();
 		Assert.Equal (19, Get ("tutorialState"));
 		Assert.False (Obj ("tutorial1").activeSelf);
+	}
+
+	// Opens the pause menu with its buttons placed on it.
+	static void Pause () {
+		Play.Place ("pauseButton", 432, 288);
+		Button ("ResumeButton", Obj ("pauseMenu"), 0, 80);
+		Button ("SFXButton_Pause", Obj ("pauseMenu"), -100, 0);
+		Button ("MusicButton_Pause", Obj ("pauseMenu"), 100, 0);
+		Button ("QuitButton_Pause", Obj ("pauseMenu"), 0, -80);
+		Play.Input ("tap " + Play.At (432, 288));
+	}
+
+	[Fact]
+	public void Pause_stops_the_world_saves_the_toggles_and_resume_goes_on () {
+		StartRun ("tutorialoff=1");
+		Play.Input ("wait 1");
+		Pause ();
+		Assert.True ((bool) Get ("gamePaused"));
+		Assert.True (Obj ("pauseMenu").activeSelf);
+		int score = (int) Get ("score");
+		Play.Input ("wait 1");
+		Assert.Equal (score, Get ("score"));
+
+		Play.Input ("tap " + Play.At (-100, 0), "tap " + Play.At (100, 0));
+		Assert.True (GlobalsScript.SFXOff);
+		Assert.True (GlobalsScript.MusicOff);
+		Assert.Equal (0, GlobalsScript.musicSource.volume);
+		Assert.Equal ("1", Play.Saved ("sfxoff"));
+		Assert.Equal ("1", Play.Saved ("musicoff"));
+		Assert.Equal ("homescreen-hd_button_off", Obj ("MusicPauseButton").GetComponent<SpriteRenderer> ().sprite.name);
+
+		Play.Input ("tap " + Play.At (0, 80), "wait 1");
+		Assert.False ((bool) Get ("gamePaused"));
+		Assert.False (Obj ("pauseMenu").activeSelf);
+		Assert.True ((int) Get ("score") > score);
+	}
+
+	[Fact]
+	public void Pause_menu_quit_fades_to_black_and_loads_the_main_menu () {
+		StartRun ("tutorialoff=1");
+		Play.Input ("wait 1");
+		Pause ();
+		Play.Input ("tap " + Play.At (0, -80), "wait 0.25");
+		Assert.Equal ("MainGame", Application.loadedLevelName);
+		Assert.True (GameObject.Find ("blackScreen").GetComponent<SpriteRenderer> ().color.a > 0.4f);
+		Play.Input ("wait 0.5");
+		Assert.Equal ("MainMenu", Application.loadedLevelName);
 	}
 }
