@@ -568,6 +568,7 @@ public partial class GameScript : MonoBehaviour
 		//hide gameover screen
 		gameOverScreen.transform.position = new Vector3(0,640,gameOverScreen.transform.position.z);
 		gameOverScreen.SetActive(false);
+		gameOverMsg.SetActive(false);
 		
 		bgLayer.transform.position = new Vector3(0,0,bgLayer.transform.position.z);
 		actionLayer.transform.position = new Vector3(0,0,actionLayer.transform.position.z);

@@ -145,4 +145,75 @@ public class EndTests {
 		Play.Input ("wait 0.5");
 		Assert.Equal ("MainMenu", Application.loadedLevelName);
 	}
+
+	[Fact]
+	public void Falling_down_a_gap_with_a_new_high_score_saves_and_submits_it () {
+		StartRun ("highscore=4000", "tutorialoff=1");
+		Board ().Clear ();
+		Set ("score", 4072);
+		FallDownGap ();
+		Assert.True (GlobalsScript.isDead);
+		Assert.True (Obj ("gameOverScreen").activeSelf);
+		Assert.Contains (Obj ("gameOverMsg").GetComponent<SpriteRenderer> ().sprite, GlobalsScript.gameOverMsgSpriteArray);
+		int score = (int) Get ("score");
+		Assert.Equal (score, GlobalsScript.highScore);
+		Assert.Equal (score.ToString (), Play.Saved ("highscore"));
+		Assert.Equal (score, Board ()["YOUR_LEADERBOARD_ID"]);
+		Assert.Equal (score.ToString (), Digits (GameObject.Find ("CurrentScore")));
+		Assert.Equal (score.ToString (), Digits (GameObject.Find ("HighScore")));
+		Assert.Equal (-121, GameObject.Find ("CurrentScore").transform.position.x);
+		Assert.Equal (273, GameObject.Find ("HighScore").transform.position.x);
+	}
+
+	[Fact]
+	public void Caught_by_the_monster_with_a_lower_score_keeps_the_old_high_score () {
+		StartRun ("highscore=5000", "tutorialoff=1");
+		Board ().Clear ();
+		Play.Input ("wait 1");
+		// In the shoe module (5) the monster closes in until the shoes are tapped.
+		Set ("currentModule", 5);
+		Set ("monsterDistance", 1f);
+		Play.Input ("wait 0.2");
+		Assert.False (GlobalsScript.isDead);
+		Play.Input ("wait 0.1");
+		Assert.Equal (0, (float) Get ("monsterDistance"), 0.1);
+		Assert.True (GlobalsScript.isDead);
+		Assert.True (Obj ("gameOverScreen").activeSelf);
+		Assert.Equal (5000, GlobalsScript.highScore);
+		Assert.Equal ("5000", Play.Saved ("highscore"));
+		Assert.Empty (Board ());
+		Assert.Equal (((int) Get ("score")).ToString (), Digits (GameObject.Find ("CurrentScore")));
+		Assert.Equal (-165, GameObject.Find ("CurrentScore").transform.position.x);
+		Assert.Equal ("5000", Digits (GameObject.Find ("HighScore")));
+	}
+
+	[Fact]
+	public void Retry_once_the_game_over_screen_is_in_starts_a_new_run () {
+		StartRun ("tutorialoff=1");
+		Play.Input ("wait 1");
+		FallDownGap ();
+		Button ("RetryButton", Obj ("gameOverScreen"), -100, -150);
+		Play.Input ("tap " + Play.At (-100, -150));
+		Assert.True (GlobalsScript.isDead);
+		Play.Input ("wait 3.5", "tap " + Play.At (-100, -150));
+		Assert.False (GlobalsScript.isDead);
+		Assert.False (Obj ("gameOverScreen").activeSelf);
+		Assert.Equal (0, Get ("score"));
+		Assert.Equal (new Vector3 (-320, -85, 0), Obj ("cat").transform.position);
+		Play.Input ("wait 1");
+		Assert.True ((int) Get ("score") > 0);
+	}
+
+	[Fact]
+	public void Quit_from_the_game_over_screen_shows_the_new_high_score_in_the_main_menu () {
+		StartRun ("highscore=3", "tutorialoff=1");
+		Play.Input ("wait 1");
+		FallDownGap ();
+		Button ("QuitButton", Obj ("gameOverScreen"), 100, -150);
+		Play.Input ("wait 3.5", "tap " + Play.At (100, -150), "wait 1");
+		Assert.Equal ("MainMenu", Application.loadedLevelName);
+		Play.Input ("wait 0.1");
+		Assert.True (GlobalsScript.highScore > 3);
+		Assert.Equal (GlobalsScript.highScore.ToString (), Digits (GameObject.Find ("HighScore")));
+	}
 }
