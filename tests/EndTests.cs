@@ -1,0 +1,219 @@
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+// Jobs 11 to 13: tutorial, pause, game over (retry and quit).
+public class EndTests {
+	static GameScript Game () { return GameObject.Find ("GameController").GetComponent<GameScript> (); }
+	static FieldInfo Field (string name) { return typeof (GameScript).GetField (name, BindingFlags.Instance | BindingFlags.NonPublic); }
+	static object Get (string field) { return Field (field).GetValue (Game ()); }
+	static void Set (string field, object value) { Field (field).SetValue (Game (), value); }
+	static GameObject Obj (string field) { return (GameObject) Get (field); }
+
+	// The plug-in stand-in's leaderboards (best score per board).
+	static Dictionary<string, long> Board () {
+		return (Dictionary<string, long>) typeof (GooglePlayManager).GetField ("bestScores", BindingFlags.Instance | BindingFlags.NonPublic).GetValue (SA_Singleton<GooglePlayManager>.instance);
+	}
+
+	// Boots with these settings and starts a run: intro skipped, MainGame loaded, cut scene skipped.
+	static void StartRun (params string[] prefs) {
+		Play.Boot (prefs);
+		Play.Input ("tap 300 300");
+		Play.UntilLoaded ("MainMenu");
+		EnterGame ();
+	}
+
+	static void EnterGame () {
+		Application.LoadLevel ("MainGame");
+		Play.UntilLoaded ("MainGame");
+		Play.Input ("wait 0.1");
+		Vector3 skip = GameObject.Find ("skipText").transform.position;
+		Play.Place ("skipText", skip.x, skip.y);
+		Play.Input ("tap " + Play.At (skip.x, skip.y), "wait 0.5");
+	}
+
+	// A button on a menu (the pause menu, the game-over screen), where the scene file puts it.
+	static GameObject Button (string name, GameObject menu, float x, float y) {
+		GameObject button = Play.Place (name, x, y);
+		button.transform.parent = menu.transform;
+		button.transform.localPosition = new Vector3 (x, y, 0);
+		return button;
+	}
+
+	// Runs until the hero has fallen down a gap laid under him.
+	static void FallDownGap () {
+		Obj ("gap1").SetActive (true);
+		Play.Place ("gap1", -280, -235);
+		Play.Input ("wait 1.5");
+	}
+
+	static string Digits (GameObject score) {
+		string drawn = "";
+		for (int digit = 5; digit >= 1; digit--) {
+			GameObject slot = score.transform.Find ("ScoreDigit" + digit).gameObject;
+			if (slot.activeSelf) drawn += slot.GetComponent<SpriteRenderer> ().sprite.name.Substring ("numbers-hd_".Length);
+		}
+		return drawn;
+	}
+
+	[Fact]
+	public void Tutorial_runs_its_steps_and_at_its_end_is_saved_off_for_the_next_boot () {
+		StartRun ();
+		Assert.True (Obj ("tutorial1").activeSelf);
+		Assert.True (Obj ("blackBehindScreen").activeSelf);
+		Play.Input ("wait 9");
+		Assert.Equal (2, Get ("tutorialState"));
+		Assert.True (Obj ("tutorial3").activeSelf);
+		Assert.True (Obj ("jumpLeftButton").activeSelf);
+
+		// Step 2 stops the world when a gap comes near and waits for a jump.
+		Obj ("gap1").SetActive (true);
+		Play.Place ("gap1", -210, -235);
+		Play.Input ("wait 0.2");
+		Vector3 floor = Obj ("floor_1").transform.position;
+		Play.Input ("wait 0.5");
+		Assert.True ((bool) Get ("pauseTutorial"));
+		Assert.Equal (floor, Obj ("floor_1").transform.position);
+		Play.Place ("jumpLeftButton", -403.2f, -240);
+		Play.Input ("tap " + Play.At (-403.2f, -240));
+		Assert.False ((bool) Get ("pauseTutorial"));
+		Assert.True (Obj ("great").activeSelf);
+
+		// Steps 3 to 13 move on with the modules the run pulls; the last step ends on its timer.
+		Set ("tutorialState", 14);
+		Play.Input ("wait 1");
+		Assert.True (Obj ("tutorial17").activeSelf);
+		Assert.True (GlobalsScript.tutorialOn);
+		Play.Input ("wait 6");
+		Assert.False (Obj ("tutorial17").activeSelf);
+		Assert.False (GlobalsScript.tutorialOn);
+		Assert.Equal ("1", Play.Saved ("tutorialoff"));
+
+		Program.Boot ();
+		Assert.False (GlobalsScript.tutorialOn);
+		Play.Input ("tap 300 300");
+		Play.UntilLoaded ("MainMenu");
+		EnterGame ();
+		Assert.Equal (19, Get ("tutorialState"));
+		Assert.False (Obj ("tutorial1").activeSelf);
+	}
+
+	// Opens the pause menu with its buttons placed on it.
+	static void Pause () {
+		Play.Place ("pauseButton", 432, 288);
+		Button ("ResumeButton", Obj ("pauseMenu"), 0, 80);
+		Button ("SFXButton_Pause", Obj ("pauseMenu"), -100, 0);
+		Button ("MusicButton_Pause", Obj ("pauseMenu"), 100, 0);
+		Button ("QuitButton_Pause", Obj ("pauseMenu"), 0, -80);
+		Play.Input ("tap " + Play.At (432, 288));
+	}
+
+	[Fact]
+	public void Pause_stops_the_world_saves_the_toggles_and_resume_goes_on () {
+		StartRun ("tutorialoff=1");
+		Play.Input ("wait 1");
+		Pause ();
+		Assert.True ((bool) Get ("gamePaused"));
+		Assert.True (Obj ("pauseMenu").activeSelf);
+		int score = (int) Get ("score");
+		Play.Input ("wait 1");
+		Assert.Equal (score, Get ("score"));
+
+		Play.Input ("tap " + Play.At (-100, 0), "tap " + Play.At (100, 0));
+		Assert.True (GlobalsScript.SFXOff);
+		Assert.True (GlobalsScript.MusicOff);
+		Assert.Equal (0, GlobalsScript.musicSource.volume);
+		Assert.Equal ("1", Play.Saved ("sfxoff"));
+		Assert.Equal ("1", Play.Saved ("musicoff"));
+		Assert.Equal ("homescreen-hd_button_off", Obj ("MusicPauseButton").GetComponent<SpriteRenderer> ().sprite.name);
+
+		Play.Input ("tap " + Play.At (0, 80), "wait 1");
+		Assert.False ((bool) Get ("gamePaused"));
+		Assert.False (Obj ("pauseMenu").activeSelf);
+		Assert.True ((int) Get ("score") > score);
+	}
+
+	[Fact]
+	public void Pause_menu_quit_fades_to_black_and_loads_the_main_menu () {
+		StartRun ("tutorialoff=1");
+		Play.Input ("wait 1");
+		Pause ();
+		Play.Input ("tap " + Play.At (0, -80), "wait 0.25");
+		Assert.Equal ("MainGame", Application.loadedLevelName);
+		Assert.True (GameObject.Find ("blackScreen").GetComponent<SpriteRenderer> ().color.a > 0.4f);
+		Play.Input ("wait 0.5");
+		Assert.Equal ("MainMenu", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void Falling_down_a_gap_with_a_new_high_score_saves_and_submits_it () {
+		StartRun ("highscore=4000", "tutorialoff=1");
+		Board ().Clear ();
+		Set ("score", 4072);
+		FallDownGap ();
+		Assert.True (GlobalsScript.isDead);
+		Assert.True (Obj ("gameOverScreen").activeSelf);
+		Assert.Contains (Obj ("gameOverMsg").GetComponent<SpriteRenderer> ().sprite, GlobalsScript.gameOverMsgSpriteArray);
+		int score = (int) Get ("score");
+		Assert.Equal (score, GlobalsScript.highScore);
+		Assert.Equal (score.ToString (), Play.Saved ("highscore"));
+		Assert.Equal (score, Board ()["YOUR_LEADERBOARD_ID"]);
+		Assert.Equal (score.ToString (), Digits (GameObject.Find ("CurrentScore")));
+		Assert.Equal (score.ToString (), Digits (GameObject.Find ("HighScore")));
+		Assert.Equal (-121, GameObject.Find ("CurrentScore").transform.position.x);
+		Assert.Equal (273, GameObject.Find ("HighScore").transform.position.x);
+	}
+
+	[Fact]
+	public void Caught_by_the_monster_with_a_lower_score_keeps_the_old_high_score () {
+		StartRun ("highscore=5000", "tutorialoff=1");
+		Board ().Clear ();
+		Play.Input ("wait 1");
+		// In the shoe module (5) the monster closes in until the shoes are tapped.
+		Set ("currentModule", 5);
+		Set ("monsterDistance", 1f);
+		Play.Input ("wait 0.2");
+		Assert.False (GlobalsScript.isDead);
+		Play.Input ("wait 0.1");
+		Assert.Equal (0, (float) Get ("monsterDistance"), 0.1);
+		Assert.True (GlobalsScript.isDead);
+		Assert.True (Obj ("gameOverScreen").activeSelf);
+		Assert.Equal (5000, GlobalsScript.highScore);
+		Assert.Equal ("5000", Play.Saved ("highscore"));
+		Assert.Empty (Board ());
+		Assert.Equal (((int) Get ("score")).ToString (), Digits (GameObject.Find ("CurrentScore")));
+		Assert.Equal (-165, GameObject.Find ("CurrentScore").transform.position.x);
+		Assert.Equal ("5000", Digits (GameObject.Find ("HighScore")));
+	}
+
+	[Fact]
+	public void Retry_once_the_game_over_screen_is_in_starts_a_new_run () {
+		StartRun ("tutorialoff=1");
+		Play.Input ("wait 1");
+		FallDownGap ();
+		Button ("RetryButton", Obj ("gameOverScreen"), -100, -150);
+		Play.Input ("tap " + Play.At (-100, -150));
+		Assert.True (GlobalsScript.isDead);
+		Play.Input ("wait 3.5", "tap " + Play.At (-100, -150));
+		Assert.False (GlobalsScript.isDead);
+		Assert.False (Obj ("gameOverScreen").activeSelf);
+		Assert.Equal (0, Get ("score"));
+		Assert.Equal (new Vector3 (-320, -85, 0), Obj ("cat").transform.position);
+		Play.Input ("wait 1");
+		Assert.True ((int) Get ("score") > 0);
+	}
+
+	[Fact]
+	public void Quit_from_the_game_over_screen_shows_the_new_high_score_in_the_main_menu () {
+		StartRun ("highscore=3", "tutorialoff=1");
+		Play.Input ("wait 1");
+		FallDownGap ();
+		Button ("QuitButton", Obj ("gameOverScreen"), 100, -150);
+		Play.Input ("wait 3.5", "tap " + Play.At (100, -150), "wait 1");
+		Assert.Equal ("MainMenu", Application.loadedLevelName);
+		Play.Input ("wait 0.1");
+		Assert.True (GlobalsScript.highScore > 3);
+		Assert.Equal (GlobalsScript.highScore.ToString (), Digits (GameObject.Find ("HighScore")));
+	}
+}
