@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -11,9 +10,9 @@ public class EndTests {
 	static void Set (string field, object value) { Field (field).SetValue (Game (), value); }
 	static GameObject Obj (string field) { return (GameObject) Get (field); }
 
-	// The plug-in stand-in's leaderboards (best score per board).
-	static Dictionary<string, long> Board () {
-		return (Dictionary<string, long>) typeof (GooglePlayManager).GetField ("bestScores", BindingFlags.Instance | BindingFlags.NonPublic).GetValue (SA_Singleton<GooglePlayManager>.instance);
+	// What the leaderboard shows.
+	static string Board () {
+		return Play.Printed (() => SA_Singleton<GooglePlayManager>.instance.ShowLeaderBoardById ("YOUR_LEADERBOARD_ID")).Trim ();
 	}
 
 	// Boots with these settings and starts a run: intro skipped, MainGame loaded, cut scene skipped.
@@ -149,7 +148,6 @@ public class EndTests {
 	[Fact]
 	public void Falling_down_a_gap_with_a_new_high_score_saves_and_submits_it () {
 		StartRun ("highscore=4000", "tutorialoff=1");
-		Board ().Clear ();
 		Set ("score", 4072);
 		FallDownGap ();
 		Assert.True (GlobalsScript.isDead);
@@ -158,7 +156,7 @@ public class EndTests {
 		int score = (int) Get ("score");
 		Assert.Equal (score, GlobalsScript.highScore);
 		Assert.Equal (score.ToString (), Play.Saved ("highscore"));
-		Assert.Equal (score, Board ()["YOUR_LEADERBOARD_ID"]);
+		Assert.Equal ("Leaderboard YOUR_LEADERBOARD_ID: " + score, Board ());
 		Assert.Equal (score.ToString (), Digits (GameObject.Find ("CurrentScore")));
 		Assert.Equal (score.ToString (), Digits (GameObject.Find ("HighScore")));
 		Assert.Equal (-121, GameObject.Find ("CurrentScore").transform.position.x);
@@ -168,7 +166,6 @@ public class EndTests {
 	[Fact]
 	public void Caught_by_the_monster_with_a_lower_score_keeps_the_old_high_score () {
 		StartRun ("highscore=5000", "tutorialoff=1");
-		Board ().Clear ();
 		Play.Input ("wait 1");
 		// In the shoe module (5) the monster closes in until the shoes are tapped.
 		Set ("currentModule", 5);
@@ -181,7 +178,7 @@ public class EndTests {
 		Assert.True (Obj ("gameOverScreen").activeSelf);
 		Assert.Equal (5000, GlobalsScript.highScore);
 		Assert.Equal ("5000", Play.Saved ("highscore"));
-		Assert.Empty (Board ());
+		Assert.Equal ("Leaderboard YOUR_LEADERBOARD_ID: no scores", Board ());
 		Assert.Equal (((int) Get ("score")).ToString (), Digits (GameObject.Find ("CurrentScore")));
 		Assert.Equal (-165, GameObject.Find ("CurrentScore").transform.position.x);
 		Assert.Equal ("5000", Digits (GameObject.Find ("HighScore")));

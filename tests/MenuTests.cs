@@ -78,9 +78,9 @@ public class MenuTests {
 	public void Leaderboard_button_shows_the_board_with_its_best_score () {
 		Play.Boot ();
 		Menu ();
-		SA_Singleton<GooglePlayManager>.instance.submitScoreById ("YOUR_LEADERBOARD_ID", 987654321);
+		SA_Singleton<GooglePlayManager>.instance.submitScoreById ("YOUR_LEADERBOARD_ID", 4072);
 		string printed = Play.Printed (Tap ("highScoreButton"));
-		Assert.Contains ("Leaderboard YOUR_LEADERBOARD_ID: 987654321", printed);
+		Assert.Contains ("Leaderboard YOUR_LEADERBOARD_ID: 4072", printed);
 		Assert.Same (GlobalsScript.highScoresButtonUp_Sprite, Shown ("highScoreButton"));
 	}
 

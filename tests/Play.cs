@@ -48,11 +48,13 @@ static class Play {
 	public static string At (float x, float y) { return (x + 480) + " " + (y + 320); }
 
 	// Runs the lines with standard output captured, and returns what was printed.
-	public static string Printed (params string[] lines) {
+	public static string Printed (params string[] lines) { return Printed (() => Input (lines)); }
+
+	public static string Printed (Action run) {
 		TextWriter console = Console.Out;
 		StringWriter captured = new StringWriter ();
 		Console.SetOut (captured);
-		try { Input (lines); } finally { Console.SetOut (console); }
+		try { run (); } finally { Console.SetOut (console); }
 		return captured.ToString ();
 	}
 }
