@@ -32,6 +32,21 @@ public class GameTests {
 	static T Get<T> (string name) { return (T) Field (name).GetValue (game); }
 	static void Set (string name, object value) { Field (name).SetValue (game, value); }
 	static float X (GameObject o) { return o.transform.position.x; }
+	static float Y (GameObject o) { return o.transform.position.y; }
+
+	// Runs frames until the condition holds (at most ten seconds).
+	static void Until (System.Func<bool> condition) {
+		for (int frame = 0; !condition (); frame++) {
+			Assert.True (frame < 600, "condition not reached");
+			Play.Input ("wait 0.0167");
+		}
+	}
+
+	// Taps a scene object where it stands, its collider sized as the scene gives it.
+	static void Tap (GameObject o, float width = 80, float height = 80) {
+		Play.Place (o.name, X (o), Y (o), width, height);
+		Play.Input ("tap " + Play.At (X (o), Y (o)));
+	}
 
 	[Fact]
 	public void Cut_scene_crashes_the_rocketship_brings_hero_and_pig_in_and_begins_play () {
@@ -99,5 +114,108 @@ public class GameTests {
 		Assert.True (printed.Split ("PULLING:").Length > 3);
 		Assert.True (Get<int> ("currentModule") > 0);
 		Assert.True (GameObject.Find ("Score").transform.Find ("ScoreDigit2").gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void Jump_button_lifts_the_hero_who_lands_again_and_a_swipe_from_the_slide_button_slides () {
+		ToPlay ();
+		GameObject ace = GameObject.Find ("ace");
+		float ground = Y (ace);
+		Tap (GameObject.Find ("jumpRightButton"));
+		Play.Input ("wait 0.3");
+		Assert.True (Y (ace) > ground + 50);
+		Play.Input ("wait 2");
+		Assert.Equal (ground, Y (ace), 1);
+		Assert.False (Get<bool> ("isJumping"));
+
+		GameObject slide = Play.Place ("slideButton", 0, -240, 200, 80);
+		Play.Input ("drag " + Play.At (-60, -240) + " " + Play.At (-40, -240));
+		Assert.False (Get<bool> ("isSliding"));
+		Play.Input ("drag " + Play.At (-60, -240) + " " + Play.At (40, -240));
+		Assert.True (Get<bool> ("isSliding"));
+		Assert.Equal ("ace_slide", ace.transform.Find ("aceAnim").GetComponent<Animator> ().runtimeAnimatorController.name);
+	}
+
+	[Fact]
+	public void Taps_pop_a_chunkers_in_reach_and_scare_a_grue_once_and_a_drag_flicks_the_flicky () {
+		ToPlay ();
+		game.module9 ();
+		GameObject chunkers = GameObject.Find ("chunkers1");
+		Until (() => X (chunkers) < 300);
+		Tap (chunkers);
+		Assert.True (chunkers.GetComponent<EnemyScript> ().isDead);
+		Assert.Single (Get<System.Collections.ArrayList> ("popzapArray"));
+
+		GameObject grue = Get<GameObject> ("grue1");
+		grue.SetActive (true);
+		Tap (grue);
+		Assert.Equal (GlobalsScript.grue2_Sprite, grue.GetComponent<SpriteRenderer> ().sprite);
+
+		GameObject flicky = Get<GameObject> ("flicky");
+		flicky.SetActive (true);
+		Play.Place ("flicky", 100, 100);
+		Play.Input ("drag " + Play.At (0, 0) + " " + Play.At (100, 100));
+		EnemyScript state = flicky.GetComponent<EnemyScript> ();
+		Assert.True (state.flickyFlicked);
+		Assert.Equal (0.707, state.flickyVector.x, 0.01);
+		Play.Input ("wait 0.5");
+		Assert.True (Y (flicky) > 100);
+	}
+
+	[Fact]
+	public void Quick_shoot_leaves_a_reticle_per_press_and_shoots_the_copterpop_under_it () {
+		ToPlay ();
+		GameObject copterpop = Get<GameObject> ("copterpop1");
+		copterpop.transform.position = new Vector3 (0, 0, 3);
+		game.module6 ();
+		Until (() => Get<float> ("quickShootCounter") > 0);
+		Tap (copterpop);
+		Play.Input ("tap " + Play.At (-400, 200));
+		Assert.Equal (2, Get<System.Collections.ArrayList> ("reticleArray").Count);
+		Assert.True (copterpop.activeSelf);
+
+		Play.Input ("wait 2");
+		Assert.False (copterpop.activeSelf);
+		Assert.Empty (Get<System.Collections.ArrayList> ("reticleArray"));
+		Assert.Single (Get<System.Collections.ArrayList> ("popzapArray"));
+	}
+
+	[Fact]
+	public void Shoe_sensors_tapped_in_turn_move_the_hero_on_in_module_5_and_the_same_shoe_twice_does_nothing () {
+		ToPlay ();
+		game.module5 ();
+		Set ("currentModule", 5);
+		GameObject left = Play.Place ("leftShoeSensor", 150, 0), right = Play.Place ("rightShoeSensor", 300, 0);
+		GameObject floor = GameObject.Find ("floor_1");
+		float distance = Get<float> ("monsterDistance"), floorX = X (floor);
+		Play.Input ("tap " + Play.At (150, 0));
+		Assert.True (Get<float> ("monsterDistance") > distance);
+		Assert.Equal (floorX - 70, X (floor), 1.0);
+
+		floorX = X (floor);
+		Play.Input ("tap " + Play.At (150, 0));
+		Assert.Equal (floorX, X (floor), 1.0);
+		Play.Input ("tap " + Play.At (300, 0));
+		Assert.Equal (floorX - 70, X (floor), 1.0);
+	}
+
+	[Fact]
+	public void Rocket_pig_tapped_after_three_space_beans_starts_the_boost () {
+		ToPlay ();
+		GameObject rpig = GameObject.Find ("rpig");
+		Tap (rpig);
+		Assert.Equal (-1, Get<int> ("rocketPigActivatedCounter"));
+
+		Set ("beanCounter", 3);
+		Tap (rpig);
+		Assert.Equal (3, Get<int> ("rocketPigActivatedCounter"));
+		Assert.Equal ("catBoostAction", Get<string> ("currentCatAnimation"));
+		Assert.Equal (0, Get<float> ("monsterSpeedModifier"));
+		Assert.True (GameObject.Find ("rocketPigFart").activeSelf);
+		Assert.True (GameObject.Find ("pigDash19").activeSelf);
+		Play.Input ("wait 0.5");
+		Assert.True (X (GameObject.Find ("ace")) > -300);
+		Until (() => Get<int> ("rocketPigActivatedCounter") == -1);
+		Assert.Equal ("catRunningAction", Get<string> ("currentCatAnimation"));
 	}
 }
