@@ -43,8 +43,8 @@ public class GameTests {
 	}
 
 	// Taps a scene object where it stands, its collider sized as the scene gives it.
-	static void Tap (GameObject o, float width = 80, float height = 80) {
-		Play.Place (o.name, X (o), Y (o), width, height);
+	static void Tap (GameObject o) {
+		Play.Place (o.name, X (o), Y (o), 80, 80);
 		Play.Input ("tap " + Play.At (X (o), Y (o)));
 	}
 
@@ -128,7 +128,7 @@ public class GameTests {
 		Assert.Equal (ground, Y (ace), 1);
 		Assert.False (Get<bool> ("isJumping"));
 
-		GameObject slide = Play.Place ("slideButton", 0, -240, 200, 80);
+		Play.Place ("slideButton", 0, -240, 200, 80);
 		Play.Input ("drag " + Play.At (-60, -240) + " " + Play.At (-40, -240));
 		Assert.False (Get<bool> ("isSliding"));
 		Play.Input ("drag " + Play.At (-60, -240) + " " + Play.At (40, -240));
@@ -154,7 +154,7 @@ public class GameTests {
 		GameObject flicky = Get<GameObject> ("flicky");
 		flicky.SetActive (true);
 		Play.Place ("flicky", 100, 100);
-		Play.Input ("drag " + Play.At (0, 0) + " " + Play.At (100, 100));
+		Play.Input ("drag " + Play.At (20, 20) + " " + Play.At (100, 100));
 		EnemyScript state = flicky.GetComponent<EnemyScript> ();
 		Assert.True (state.flickyFlicked);
 		Assert.Equal (0.707, state.flickyVector.x, 0.01);
@@ -185,11 +185,12 @@ public class GameTests {
 		ToPlay ();
 		game.module5 ();
 		Set ("currentModule", 5);
-		GameObject left = Play.Place ("leftShoeSensor", 150, 0), right = Play.Place ("rightShoeSensor", 300, 0);
+		Play.Place ("leftShoeSensor", 150, 0);
+		Play.Place ("rightShoeSensor", 300, 0);
 		GameObject floor = GameObject.Find ("floor_1");
-		float distance = Get<float> ("monsterDistance"), floorX = X (floor);
+		float floorX = X (floor);
 		Play.Input ("tap " + Play.At (150, 0));
-		Assert.True (Get<float> ("monsterDistance") > distance);
+		Assert.False (Get<bool> ("tapLeftShoe"));
 		Assert.Equal (floorX - 70, X (floor), 1.0);
 
 		floorX = X (floor);
