@@ -137,6 +137,20 @@ public class GameTests {
 	}
 
 	[Fact]
+	public void Monster_closes_in_on_the_Monstrometer_when_the_hero_is_hit () {
+		ToPlay ();
+		Until (() => Get<bool> ("readyForModule5"));
+		GameObject icon = Get<GameObject> ("monsterIcon");
+		float far = X (icon);
+		game.module9 ();
+		GameObject chunkers = GameObject.Find ("chunkers1");
+		Until (() => chunkers.GetComponent<EnemyScript> ().hasDamagedPlayer);
+		Play.Input ("wait 0.5");
+		Assert.True (Get<float> ("monsterDistance") < 90);
+		Assert.True (X (icon) > far + 25);
+	}
+
+	[Fact]
 	public void Taps_pop_a_chunkers_in_reach_and_scare_a_grue_once_and_a_drag_flicks_the_flicky () {
 		ToPlay ();
 		game.module9 ();
