@@ -10,6 +10,15 @@ public class EndTests {
 	static void Set (string field, object value) { Field (field).SetValue (Game (), value); }
 	static GameObject Obj (string field) { return (GameObject) Get (field); }
 
+	// Runs frames until the condition holds (at most 40 seconds), the player acting on each.
+	static void Until (System.Func<bool> done, System.Action player = null) {
+		for (int frame = 0; !done (); frame++) {
+			Assert.True (frame < 2400, "condition not reached");
+			player?.Invoke ();
+			Play.Input ("wait 0.0167");
+		}
+	}
+
 	// What the leaderboard shows.
 	static string Board () {
 		return Play.Printed (() => SA_Singleton<GooglePlayManager>.instance.ShowLeaderBoardById ("YOUR_LEADERBOARD_ID")).Trim ();
@@ -26,6 +35,7 @@ public class EndTests {
 	static void EnterGame () {
 		Application.LoadLevel ("MainGame");
 		Play.UntilLoaded ("MainGame");
+		GameTests.LayOut ();
 		Play.Input ("wait 0.1");
 		Vector3 skip = GameObject.Find ("skipText").transform.position;
 		Play.Place ("skipText", skip.x, skip.y);
@@ -79,12 +89,53 @@ public class EndTests {
 		Assert.False ((bool) Get ("pauseTutorial"));
 		Assert.True (Obj ("great").activeSelf);
 
-		// Steps 3 to 13 move on with the modules the run pulls; the last step ends on its timer.
-		Set ("tutorialState", 14);
-		Play.Input ("wait 1");
-		Assert.True (Obj ("tutorial17").activeSelf);
+		// Step 3 waits at a flubby for a slide, step 4 in the quick shoot for a copterpop shot.
+		Until (() => (bool) Get ("pauseTutorial"));
+		Assert.Equal (3, Get ("tutorialState"));
+		Play.Place ("slideButton", 0, -240, 200, 80);
+		Play.Input ("drag " + Play.At (-60, -240) + " " + Play.At (40, -240));
+		Assert.False ((bool) Get ("pauseTutorial"));
+		Until (() => (bool) Get ("pauseTutorial"));
+		Assert.Equal (4, Get ("tutorialState"));
+		GameTests.Tap (System.Array.Find ((GameObject[]) Get ("copterpopArray"), c => c.activeSelf));
+		Assert.False ((bool) Get ("pauseTutorial"));
+
+		// Step 5 ends when three flickies are flicked away.
+		GameObject flicky = Obj ("flicky");
+		Until (() => (int) Get ("tutorialState") == 6, () => {
+			Vector3 at = flicky.transform.position;
+			if (!flicky.activeSelf || flicky.GetComponent<EnemyScript> ().flickyFlicked || at.y > 250) return;
+			Play.Place ("flicky", at.x, at.y, 80, 80);
+			Play.Input ("drag " + Play.At (at.x - 60, at.y - 60) + " " + Play.At (at.x, at.y));
+		});
+
+		// Steps 6 to 9 go on with the modules pulled and on timers; step 10 ends with the shoe
+		// module, its shoes tapped in turn.
+		Until (() => (int) Get ("currentModule") == 5);
+		Assert.Equal (10, Get ("tutorialState"));
+		Play.Place ("leftShoeSensor", 150, 0);
+		Play.Place ("rightShoeSensor", 300, 0);
+		Until (() => (int) Get ("tutorialState") == 11, () => Play.Input ("tap " + Play.At (150, 0), "tap " + Play.At (300, 0)));
+
+		// Step 11 ends with three space beans eaten, the second one high up, reached by a jump;
+		// the body sensor is laid on the hero and the bean's collider sized, as the scene would.
+		GameObject body = GameObject.Find ("bodySensor"), bean = Obj ("bean");
+		body.transform.parent = Obj ("cat").transform;
+		body.transform.localPosition = Vector3.zero;
+		((BoxCollider2D) body.collider2D).size = new Vector2 (60, 100);
+		((BoxCollider2D) bean.collider2D).size = new Vector2 (40, 40);
+		Until (() => (int) Get ("tutorialState") == 12, () => {
+			if (bean.activeSelf && bean.transform.position.y > 0 && bean.transform.position.x < -100 && !(bool) Get ("isJumping"))
+				Play.Input ("tap " + Play.At (-403.2f, -240));
+		});
+
+		// Step 12 waits for the rocket pig's boost; step 13 and the last step end on their timers.
+		Until (() => (bool) Get ("pauseTutorial"));
+		GameTests.Tap (Obj ("rpig"));
+		Assert.Equal (13, Get ("tutorialState"));
+		Until (() => Obj ("tutorial17").activeSelf);
 		Assert.True (GlobalsScript.tutorialOn);
-		Play.Input ("wait 6");
+		Play.Input ("wait 6.5");
 		Assert.False (Obj ("tutorial17").activeSelf);
 		Assert.False (GlobalsScript.tutorialOn);
 		Assert.Equal ("1", Play.Saved ("tutorialoff"));

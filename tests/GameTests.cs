@@ -14,11 +14,16 @@ public class GameTests {
 		Play.UntilLoaded ("MainMenu");
 		Application.LoadLevel ("MainGame");
 		Play.UntilLoaded ("MainGame");
-		UnityEngine.Random.generator = new System.Random (5);
 		game = GameObject.Find ("GameController").GetComponent<GameScript> ();
+		LayOut ();
+		Play.Input ("wait 0.1");
+	}
+
+	// Before the game's first frame: floor tiles 960 wide, and random draws made repeatable.
+	internal static void LayOut () {
+		UnityEngine.Random.generator = new System.Random (5);
 		foreach (string floor in new[] { "floor_1", "floor_2" })
 			GameObject.Find (floor).GetComponent<SpriteRenderer> ().sprite = Sprite.Create (new Texture2D (960, 100, TextureFormat.ARGB4444, false), new Rect (0, 0, 960, 100), new Vector2 (0.5f, 0.5f), 1);
-		Play.Input ("wait 0.1");
 	}
 
 	// The cut scene skipped: play begins half a second later.
@@ -43,7 +48,7 @@ public class GameTests {
 	}
 
 	// Taps a scene object where it stands, its collider sized as the scene gives it.
-	static void Tap (GameObject o) {
+	internal static void Tap (GameObject o) {
 		Play.Place (o.name, X (o), Y (o), 80, 80);
 		Play.Input ("tap " + Play.At (X (o), Y (o)));
 	}
