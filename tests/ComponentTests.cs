@@ -1,14 +1,10 @@
 using System.Collections;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
 // Job 14: components the scene attaches (ObstacleObject, TyperScript) and the public calls of
 // GameScript that nothing in the code makes.
 public class ComponentTests {
-	static FieldInfo Field (string name) { return typeof (GameScript).GetField (name, BindingFlags.Instance | BindingFlags.NonPublic); }
-	static T Get<T> (GameScript game, string name) { return (T) Field (name).GetValue (game); }
-	static void Set (GameScript game, string name, object value) { Field (name).SetValue (game, value); }
 
 	[Fact]
 	public void Obstacle_reset_lays_out_the_parts_of_each_module () {
@@ -89,12 +85,12 @@ public class ComponentTests {
 		// StartGame: pause button shown, the run reset.
 		GameObject cat = GameObject.Find ("ace");
 		cat.transform.position = new Vector3 (100, 100, 0);
-		Set (game, "score", 120);
+		Play.Set ("score", 120);
 		Assert.Null (GameObject.Find ("pauseButton"));
 		game.StartGame ();
 		Assert.True (GameObject.Find ("pauseButton").activeSelf);
 		Assert.Equal (new Vector3 (-320, -85, 0), cat.transform.position);
-		Assert.Equal (0, Get<int> (game, "score"));
+		Assert.Equal (0, Play.Get<int> ("score"));
 		Assert.True (game.gameStarted);
 
 		// BackToMenu, from the pause menu: menu renderers on, pause-menu renderers off.
@@ -106,15 +102,15 @@ public class ComponentTests {
 		game.BackToMenu ();
 		Assert.True (menuButton.enabled);
 		Assert.False (pauseMenu.enabled);
-		Assert.False (game.gameStarted || Get<bool> (game, "gamePaused"));
+		Assert.False (game.gameStarted || Play.Get<bool> ("gamePaused"));
 		Assert.Null (GameObject.Find ("pauseButton"));
 
 		// KillJump and KillFlubby: the enemy dies; a flubby slid under in tutorial step 3 shows "great".
-		GameObject great = Get<GameObject> (game, "great");
-		GameObject guy = Get<GameObject> (game, "groundGuy1"), flubby = Get<GameObject> (game, "flubby1");
+		GameObject great = Play.Get<GameObject> ("great");
+		GameObject guy = Play.Get<GameObject> ("groundGuy1"), flubby = Play.Get<GameObject> ("flubby1");
 		game.KillJump (guy);
 		Assert.True (guy.GetComponent<EnemyScript> ().isDead);
-		Set (game, "tutorialState", 3);
+		Play.Set ("tutorialState", 3);
 		Assert.False (great.activeSelf);
 		game.KillFlubby (flubby);
 		Assert.True (flubby.GetComponent<EnemyScript> ().isDead);
@@ -122,20 +118,20 @@ public class ComponentTests {
 		Assert.True (great.activeSelf);
 
 		// KillCopterpop counts only while the pig's quick shot runs; then it marks the enemy.
-		GameObject pop = Get<GameObject> (game, "copterpop1");
+		GameObject pop = Play.Get<GameObject> ("copterpop1");
 		pop.transform.position = new Vector3 (50, 60, 2);
 		game.KillCopterpop (pop);
 		Assert.False (pop.GetComponent<EnemyScript> ().isDead);
-		Set (game, "quickShootCounter", 100f);
+		Play.Set ("quickShootCounter", 100f);
 		game.KillCopterpop (pop);
 		Assert.True (pop.GetComponent<EnemyScript> ().isDead);
-		GameObject reticle = (GameObject) Get<ArrayList> (game, "reticleArray")[0];
+		GameObject reticle = (GameObject) Play.Get<ArrayList> ("reticleArray")[0];
 		Assert.Same (GlobalsScript.reticle_Sprite, reticle.GetComponent<SpriteRenderer> ().sprite);
 		Assert.Equal (new Vector3 (50, 60, 0.1f), reticle.transform.position);
 		Assert.Same (GameObject.Find ("UI Layer").transform, reticle.transform.parent);
 
 		// KillFlicky flicks the scene's flicky once: vector, spin sprite, sound.
-		EnemyScript flicky = Get<GameObject> (game, "flicky").GetComponent<EnemyScript> ();
+		EnemyScript flicky = Play.Get<GameObject> ("flicky").GetComponent<EnemyScript> ();
 		game.KillFlicky (flicky.gameObject);
 		Assert.True (flicky.flickyFlicked);
 		Assert.Equal (new Vector2 (2, 2), flicky.flickyVector);

@@ -1,14 +1,9 @@
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
 // Jobs 11 to 13: tutorial, pause, game over (retry and quit).
 public class EndTests {
-	static GameScript Game () { return GameObject.Find ("GameController").GetComponent<GameScript> (); }
-	static FieldInfo Field (string name) { return typeof (GameScript).GetField (name, BindingFlags.Instance | BindingFlags.NonPublic); }
-	static object Get (string field) { return Field (field).GetValue (Game ()); }
-	static void Set (string field, object value) { Field (field).SetValue (Game (), value); }
-	static GameObject Obj (string field) { return (GameObject) Get (field); }
+	static GameObject Obj (string field) { return Play.Get<GameObject> (field); }
 
 	// Runs frames until the condition holds (at most 40 seconds), the player acting on each.
 	static void Until (System.Func<bool> done, System.Action player = null) {
@@ -72,7 +67,7 @@ public class EndTests {
 		Assert.True (Obj ("tutorial1").activeSelf);
 		Assert.True (Obj ("blackBehindScreen").activeSelf);
 		Play.Input ("wait 9");
-		Assert.Equal (2, Get ("tutorialState"));
+		Assert.Equal (2, Play.Get<int> ("tutorialState"));
 		Assert.True (Obj ("tutorial3").activeSelf);
 		Assert.True (Obj ("jumpLeftButton").activeSelf);
 
@@ -82,27 +77,27 @@ public class EndTests {
 		Play.Input ("wait 0.2");
 		Vector3 floor = Obj ("floor_1").transform.position;
 		Play.Input ("wait 0.5");
-		Assert.True ((bool) Get ("pauseTutorial"));
+		Assert.True (Play.Get<bool> ("pauseTutorial"));
 		Assert.Equal (floor, Obj ("floor_1").transform.position);
 		Play.Place ("jumpLeftButton", -403.2f, -240);
 		Play.Input ("tap " + Play.At (-403.2f, -240));
-		Assert.False ((bool) Get ("pauseTutorial"));
+		Assert.False (Play.Get<bool> ("pauseTutorial"));
 		Assert.True (Obj ("great").activeSelf);
 
 		// Step 3 waits at a flubby for a slide, step 4 in the quick shoot for a copterpop shot.
-		Until (() => (bool) Get ("pauseTutorial"));
-		Assert.Equal (3, Get ("tutorialState"));
+		Until (() => Play.Get<bool> ("pauseTutorial"));
+		Assert.Equal (3, Play.Get<int> ("tutorialState"));
 		Play.Place ("slideButton", 0, -240, 200, 80);
 		Play.Input ("drag " + Play.At (-60, -240) + " " + Play.At (40, -240));
-		Assert.False ((bool) Get ("pauseTutorial"));
-		Until (() => (bool) Get ("pauseTutorial"));
-		Assert.Equal (4, Get ("tutorialState"));
-		GameTests.Tap (System.Array.Find ((GameObject[]) Get ("copterpopArray"), c => c.activeSelf));
-		Assert.False ((bool) Get ("pauseTutorial"));
+		Assert.False (Play.Get<bool> ("pauseTutorial"));
+		Until (() => Play.Get<bool> ("pauseTutorial"));
+		Assert.Equal (4, Play.Get<int> ("tutorialState"));
+		GameTests.Tap (System.Array.Find (Play.Get<GameObject[]> ("copterpopArray"), c => c.activeSelf));
+		Assert.False (Play.Get<bool> ("pauseTutorial"));
 
 		// Step 5 ends when three flickies are flicked away.
 		GameObject flicky = Obj ("flicky");
-		Until (() => (int) Get ("tutorialState") == 6, () => {
+		Until (() => Play.Get<int> ("tutorialState") == 6, () => {
 			Vector3 at = flicky.transform.position;
 			if (!flicky.activeSelf || flicky.GetComponent<EnemyScript> ().flickyFlicked || at.y > 250) return;
 			Play.Place ("flicky", at.x, at.y, 80, 80);
@@ -111,11 +106,11 @@ public class EndTests {
 
 		// Steps 6 to 9 go on with the modules pulled and on timers; step 10 ends with the shoe
 		// module, its shoes tapped in turn.
-		Until (() => (int) Get ("currentModule") == 5);
-		Assert.Equal (10, Get ("tutorialState"));
+		Until (() => Play.Get<int> ("currentModule") == 5);
+		Assert.Equal (10, Play.Get<int> ("tutorialState"));
 		Play.Place ("leftShoeSensor", 150, 0);
 		Play.Place ("rightShoeSensor", 300, 0);
-		Until (() => (int) Get ("tutorialState") == 11, () => Play.Input ("tap " + Play.At (150, 0), "tap " + Play.At (300, 0)));
+		Until (() => Play.Get<int> ("tutorialState") == 11, () => Play.Input ("tap " + Play.At (150, 0), "tap " + Play.At (300, 0)));
 
 		// Step 11 ends with three space beans eaten, the second one high up, reached by a jump;
 		// the body sensor is laid on the hero and the bean's collider sized, as the scene would.
@@ -124,15 +119,15 @@ public class EndTests {
 		body.transform.localPosition = Vector3.zero;
 		((BoxCollider2D) body.collider2D).size = new Vector2 (60, 100);
 		((BoxCollider2D) bean.collider2D).size = new Vector2 (40, 40);
-		Until (() => (int) Get ("tutorialState") == 12, () => {
-			if (bean.activeSelf && bean.transform.position.y > 0 && bean.transform.position.x < -100 && !(bool) Get ("isJumping"))
+		Until (() => Play.Get<int> ("tutorialState") == 12, () => {
+			if (bean.activeSelf && bean.transform.position.y > 0 && bean.transform.position.x < -100 && !Play.Get<bool> ("isJumping"))
 				Play.Input ("tap " + Play.At (-403.2f, -240));
 		});
 
 		// Step 12 waits for the rocket pig's boost; step 13 and the last step end on their timers.
-		Until (() => (bool) Get ("pauseTutorial"));
+		Until (() => Play.Get<bool> ("pauseTutorial"));
 		GameTests.Tap (Obj ("rpig"));
-		Assert.Equal (13, Get ("tutorialState"));
+		Assert.Equal (13, Play.Get<int> ("tutorialState"));
 		Until (() => Obj ("tutorial17").activeSelf);
 		Assert.True (GlobalsScript.tutorialOn);
 		Play.Input ("wait 6.5");
@@ -145,7 +140,7 @@ public class EndTests {
 		Play.Input ("tap 300 300");
 		Play.UntilLoaded ("MainMenu");
 		EnterGame ();
-		Assert.Equal (19, Get ("tutorialState"));
+		Assert.Equal (19, Play.Get<int> ("tutorialState"));
 		Assert.False (Obj ("tutorial1").activeSelf);
 	}
 
@@ -164,11 +159,11 @@ public class EndTests {
 		StartRun ("tutorialoff=1");
 		Play.Input ("wait 1");
 		Pause ();
-		Assert.True ((bool) Get ("gamePaused"));
+		Assert.True (Play.Get<bool> ("gamePaused"));
 		Assert.True (Obj ("pauseMenu").activeSelf);
-		int score = (int) Get ("score");
+		int score = Play.Get<int> ("score");
 		Play.Input ("wait 1");
-		Assert.Equal (score, Get ("score"));
+		Assert.Equal (score, Play.Get<int> ("score"));
 
 		Play.Input ("tap " + Play.At (-100, 0), "tap " + Play.At (100, 0));
 		Assert.True (GlobalsScript.SFXOff);
@@ -179,9 +174,9 @@ public class EndTests {
 		Assert.Equal ("homescreen-hd_button_off", Obj ("MusicPauseButton").GetComponent<SpriteRenderer> ().sprite.name);
 
 		Play.Input ("tap " + Play.At (0, 80), "wait 1");
-		Assert.False ((bool) Get ("gamePaused"));
+		Assert.False (Play.Get<bool> ("gamePaused"));
 		Assert.False (Obj ("pauseMenu").activeSelf);
-		Assert.True ((int) Get ("score") > score);
+		Assert.True (Play.Get<int> ("score") > score);
 	}
 
 	[Fact]
@@ -199,12 +194,12 @@ public class EndTests {
 	[Fact]
 	public void Falling_down_a_gap_with_a_new_high_score_saves_and_submits_it () {
 		StartRun ("highscore=4000", "tutorialoff=1");
-		Set ("score", 4072);
+		Play.Set ("score", 4072);
 		FallDownGap ();
 		Assert.True (GlobalsScript.isDead);
 		Assert.True (Obj ("gameOverScreen").activeSelf);
 		Assert.Contains (Obj ("gameOverMsg").GetComponent<SpriteRenderer> ().sprite, GlobalsScript.gameOverMsgSpriteArray);
-		int score = (int) Get ("score");
+		int score = Play.Get<int> ("score");
 		Assert.Equal (score, GlobalsScript.highScore);
 		Assert.Equal (score.ToString (), Play.Saved ("highscore"));
 		Assert.Equal ("Leaderboard YOUR_LEADERBOARD_ID: " + score, Board ());
@@ -219,18 +214,18 @@ public class EndTests {
 		StartRun ("highscore=5000", "tutorialoff=1");
 		Play.Input ("wait 1");
 		// In the shoe module (5) the monster closes in until the shoes are tapped.
-		Set ("currentModule", 5);
-		Set ("monsterDistance", 1f);
+		Play.Set ("currentModule", 5);
+		Play.Set ("monsterDistance", 1f);
 		Play.Input ("wait 0.2");
 		Assert.False (GlobalsScript.isDead);
 		Play.Input ("wait 0.1");
-		Assert.Equal (0, (float) Get ("monsterDistance"), 0.1);
+		Assert.Equal (0, Play.Get<float> ("monsterDistance"), 0.1);
 		Assert.True (GlobalsScript.isDead);
 		Assert.True (Obj ("gameOverScreen").activeSelf);
 		Assert.Equal (5000, GlobalsScript.highScore);
 		Assert.Equal ("5000", Play.Saved ("highscore"));
 		Assert.Equal ("Leaderboard YOUR_LEADERBOARD_ID: no scores", Board ());
-		Assert.Equal (((int) Get ("score")).ToString (), Digits (GameObject.Find ("CurrentScore")));
+		Assert.Equal ((Play.Get<int> ("score")).ToString (), Digits (GameObject.Find ("CurrentScore")));
 		Assert.Equal (-165, GameObject.Find ("CurrentScore").transform.position.x);
 		Assert.Equal ("5000", Digits (GameObject.Find ("HighScore")));
 	}
@@ -246,10 +241,10 @@ public class EndTests {
 		Play.Input ("wait 3.5", "tap " + Play.At (-100, -150));
 		Assert.False (GlobalsScript.isDead);
 		Assert.False (Obj ("gameOverScreen").activeSelf);
-		Assert.Equal (0, Get ("score"));
+		Assert.Equal (0, Play.Get<int> ("score"));
 		Assert.Equal (new Vector3 (-320, -85, 0), Obj ("cat").transform.position);
 		Play.Input ("wait 1");
-		Assert.True ((int) Get ("score") > 0);
+		Assert.True (Play.Get<int> ("score") > 0);
 	}
 
 	[Fact]

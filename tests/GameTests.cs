@@ -1,4 +1,3 @@
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -33,9 +32,6 @@ public class GameTests {
 		Play.Input ("tap " + Play.At (430, -287), "wait 0.6");
 	}
 
-	static FieldInfo Field (string name) { return typeof (GameScript).GetField (name, BindingFlags.Instance | BindingFlags.NonPublic); }
-	static T Get<T> (string name) { return (T) Field (name).GetValue (game); }
-	static void Set (string name, object value) { Field (name).SetValue (game, value); }
 	static float X (GameObject o) { return o.transform.position.x; }
 	static float Y (GameObject o) { return o.transform.position.y; }
 
@@ -57,14 +53,14 @@ public class GameTests {
 	public void Cut_scene_crashes_the_rocketship_brings_hero_and_pig_in_and_begins_play () {
 		ToGame ();
 		GameObject ship = GameObject.Find ("cutsceneRocketship"), ace = GameObject.Find ("ace"), rpig = GameObject.Find ("rpig");
-		GameObject layer = GameObject.Find ("Foreground"), question = Get<GameObject> ("cutSceneQuestionMark");
+		GameObject layer = GameObject.Find ("Foreground"), question = Play.Get<GameObject> ("cutSceneQuestionMark");
 		Play.Input ("wait 2");
 		Assert.InRange (ship.transform.position.y, 0, 400);
 		Assert.Equal (-700, X (ace));
 
 		Play.Input ("wait 4");
 		Assert.False (ship.activeSelf);
-		Assert.True (Get<AudioSource> ("explosion_AudioSource").isPlaying);
+		Assert.True (Play.Get<AudioSource> ("explosion_AudioSource").isPlaying);
 		Assert.NotEqual (0, layer.transform.rotation.z);
 
 		Play.Input ("wait 7");
@@ -117,7 +113,7 @@ public class GameTests {
 
 		string printed = Play.Printed ("wait 10");
 		Assert.True (printed.Split ("PULLING:").Length > 3);
-		Assert.True (Get<int> ("currentModule") > 0);
+		Assert.True (Play.Get<int> ("currentModule") > 0);
 		Assert.True (GameObject.Find ("Score").transform.Find ("ScoreDigit2").gameObject.activeSelf);
 	}
 
@@ -131,27 +127,27 @@ public class GameTests {
 		Assert.True (Y (ace) > ground + 50);
 		Play.Input ("wait 2");
 		Assert.Equal (ground, Y (ace), 1);
-		Assert.False (Get<bool> ("isJumping"));
+		Assert.False (Play.Get<bool> ("isJumping"));
 
 		Play.Place ("slideButton", 0, -240, 200, 80);
 		Play.Input ("drag " + Play.At (-60, -240) + " " + Play.At (-40, -240));
-		Assert.False (Get<bool> ("isSliding"));
+		Assert.False (Play.Get<bool> ("isSliding"));
 		Play.Input ("drag " + Play.At (-60, -240) + " " + Play.At (40, -240));
-		Assert.True (Get<bool> ("isSliding"));
+		Assert.True (Play.Get<bool> ("isSliding"));
 		Assert.Equal ("ace_slide", ace.transform.Find ("aceAnim").GetComponent<Animator> ().runtimeAnimatorController.name);
 	}
 
 	[Fact]
 	public void Monster_closes_in_on_the_Monstrometer_when_the_hero_is_hit () {
 		ToPlay ();
-		Until (() => Get<bool> ("readyForModule5"));
-		GameObject icon = Get<GameObject> ("monsterIcon");
+		Until (() => Play.Get<bool> ("readyForModule5"));
+		GameObject icon = Play.Get<GameObject> ("monsterIcon");
 		float far = X (icon);
 		game.module9 ();
 		GameObject chunkers = GameObject.Find ("chunkers1");
 		Until (() => chunkers.GetComponent<EnemyScript> ().hasDamagedPlayer);
 		Play.Input ("wait 0.5");
-		Assert.True (Get<float> ("monsterDistance") < 90);
+		Assert.True (Play.Get<float> ("monsterDistance") < 90);
 		Assert.True (X (icon) > far + 25);
 	}
 
@@ -163,14 +159,14 @@ public class GameTests {
 		Until (() => X (chunkers) < 300);
 		Tap (chunkers);
 		Assert.True (chunkers.GetComponent<EnemyScript> ().isDead);
-		Assert.Single (Get<System.Collections.ArrayList> ("popzapArray"));
+		Assert.Single (Play.Get<System.Collections.ArrayList> ("popzapArray"));
 
-		GameObject grue = Get<GameObject> ("grue1");
+		GameObject grue = Play.Get<GameObject> ("grue1");
 		grue.SetActive (true);
 		Tap (grue);
 		Assert.Equal (GlobalsScript.grue2_Sprite, grue.GetComponent<SpriteRenderer> ().sprite);
 
-		GameObject flicky = Get<GameObject> ("flicky");
+		GameObject flicky = Play.Get<GameObject> ("flicky");
 		flicky.SetActive (true);
 		Play.Place ("flicky", 100, 100);
 		Play.Input ("drag " + Play.At (20, 20) + " " + Play.At (100, 100));
@@ -184,32 +180,32 @@ public class GameTests {
 	[Fact]
 	public void Quick_shoot_leaves_a_reticle_per_press_and_shoots_the_copterpop_under_it () {
 		ToPlay ();
-		GameObject copterpop = Get<GameObject> ("copterpop1");
+		GameObject copterpop = Play.Get<GameObject> ("copterpop1");
 		copterpop.transform.position = new Vector3 (0, 0, 3);
 		game.module6 ();
-		Until (() => Get<float> ("quickShootCounter") > 0);
+		Until (() => Play.Get<float> ("quickShootCounter") > 0);
 		Tap (copterpop);
 		Play.Input ("tap " + Play.At (-400, 200));
-		Assert.Equal (2, Get<System.Collections.ArrayList> ("reticleArray").Count);
+		Assert.Equal (2, Play.Get<System.Collections.ArrayList> ("reticleArray").Count);
 		Assert.True (copterpop.activeSelf);
 
 		Play.Input ("wait 2");
 		Assert.False (copterpop.activeSelf);
-		Assert.Empty (Get<System.Collections.ArrayList> ("reticleArray"));
-		Assert.Single (Get<System.Collections.ArrayList> ("popzapArray"));
+		Assert.Empty (Play.Get<System.Collections.ArrayList> ("reticleArray"));
+		Assert.Single (Play.Get<System.Collections.ArrayList> ("popzapArray"));
 	}
 
 	[Fact]
 	public void Shoe_sensors_tapped_in_turn_move_the_hero_on_in_module_5_and_the_same_shoe_twice_does_nothing () {
 		ToPlay ();
 		game.module5 ();
-		Set ("currentModule", 5);
+		Play.Set ("currentModule", 5);
 		Play.Place ("leftShoeSensor", 150, 0);
 		Play.Place ("rightShoeSensor", 300, 0);
 		GameObject floor = GameObject.Find ("floor_1");
 		float floorX = X (floor);
 		Play.Input ("tap " + Play.At (150, 0));
-		Assert.False (Get<bool> ("tapLeftShoe"));
+		Assert.False (Play.Get<bool> ("tapLeftShoe"));
 		Assert.Equal (floorX - 70, X (floor), 1.0);
 
 		floorX = X (floor);
@@ -224,18 +220,18 @@ public class GameTests {
 		ToPlay ();
 		GameObject rpig = GameObject.Find ("rpig");
 		Tap (rpig);
-		Assert.Equal (-1, Get<int> ("rocketPigActivatedCounter"));
+		Assert.Equal (-1, Play.Get<int> ("rocketPigActivatedCounter"));
 
-		Set ("beanCounter", 3);
+		Play.Set ("beanCounter", 3);
 		Tap (rpig);
-		Assert.Equal (3, Get<int> ("rocketPigActivatedCounter"));
-		Assert.Equal ("catBoostAction", Get<string> ("currentCatAnimation"));
-		Assert.Equal (0, Get<float> ("monsterSpeedModifier"));
+		Assert.Equal (3, Play.Get<int> ("rocketPigActivatedCounter"));
+		Assert.Equal ("catBoostAction", Play.Get<string> ("currentCatAnimation"));
+		Assert.Equal (0, Play.Get<float> ("monsterSpeedModifier"));
 		Assert.True (GameObject.Find ("rocketPigFart").activeSelf);
 		Assert.True (GameObject.Find ("pigDash19").activeSelf);
 		Play.Input ("wait 0.5");
 		Assert.True (X (GameObject.Find ("ace")) > -300);
-		Until (() => Get<int> ("rocketPigActivatedCounter") == -1);
-		Assert.Equal ("catRunningAction", Get<string> ("currentCatAnimation"));
+		Until (() => Play.Get<int> ("rocketPigActivatedCounter") == -1);
+		Assert.Equal ("catRunningAction", Play.Get<string> ("currentCatAnimation"));
 	}
 }

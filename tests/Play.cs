@@ -2,6 +2,7 @@
 // it the host's input lines.
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 
 [assembly: Xunit.CollectionBehavior (DisableTestParallelization = true)]
@@ -46,6 +47,12 @@ static class Play {
 
 	// Screen pixels of a world point on the 960 x 640 screen.
 	public static string At (float x, float y) { return (x + 480) + " " + (y + 320); }
+
+	// A private field of the running game's GameScript, read or set.
+	static FieldInfo Field (string name) { return typeof (GameScript).GetField (name, BindingFlags.Instance | BindingFlags.NonPublic); }
+	static GameScript Game () { return GameObject.Find ("GameController").GetComponent<GameScript> (); }
+	public static T Get<T> (string field) { return (T) Field (field).GetValue (Game ()); }
+	public static void Set (string field, object value) { Field (field).SetValue (Game (), value); }
 
 	// Runs the lines with standard output captured, and returns what was printed.
 	public static string Printed (params string[] lines) { return Printed (() => Input (lines)); }
