@@ -5,15 +5,6 @@ using Xunit;
 public class EndTests {
 	static GameObject Obj (string field) { return Play.Get<GameObject> (field); }
 
-	// Runs frames until the condition holds (at most 40 seconds), the player acting on each.
-	static void Until (System.Func<bool> done, System.Action player = null) {
-		for (int frame = 0; !done (); frame++) {
-			Assert.True (frame < 2400, "condition not reached");
-			player?.Invoke ();
-			Play.Input ("wait 0.0167");
-		}
-	}
-
 	// What the leaderboard shows.
 	static string Board () {
 		return Play.Printed (() => SA_Singleton<GooglePlayManager>.instance.ShowLeaderBoardById ("YOUR_LEADERBOARD_ID")).Trim ();
@@ -85,19 +76,19 @@ public class EndTests {
 		Assert.True (Obj ("great").activeSelf);
 
 		// Step 3 waits at a flubby for a slide, step 4 in the quick shoot for a copterpop shot.
-		Until (() => Play.Get<bool> ("pauseTutorial"));
+		Play.Until (() => Play.Get<bool> ("pauseTutorial"));
 		Assert.Equal (3, Play.Get<int> ("tutorialState"));
 		Play.Place ("slideButton", 0, -240, 200, 80);
 		Play.Input ("drag " + Play.At (-60, -240) + " " + Play.At (40, -240));
 		Assert.False (Play.Get<bool> ("pauseTutorial"));
-		Until (() => Play.Get<bool> ("pauseTutorial"));
+		Play.Until (() => Play.Get<bool> ("pauseTutorial"));
 		Assert.Equal (4, Play.Get<int> ("tutorialState"));
 		GameTests.Tap (System.Array.Find (Play.Get<GameObject[]> ("copterpopArray"), c => c.activeSelf));
 		Assert.False (Play.Get<bool> ("pauseTutorial"));
 
 		// Step 5 ends when three flickies are flicked away.
 		GameObject flicky = Obj ("flicky");
-		Until (() => Play.Get<int> ("tutorialState") == 6, () => {
+		Play.Until (() => Play.Get<int> ("tutorialState") == 6, () => {
 			Vector3 at = flicky.transform.position;
 			if (!flicky.activeSelf || flicky.GetComponent<EnemyScript> ().flickyFlicked || at.y > 250) return;
 			Play.Place ("flicky", at.x, at.y, 80, 80);
@@ -106,11 +97,11 @@ public class EndTests {
 
 		// Steps 6 to 9 go on with the modules pulled and on timers; step 10 ends with the shoe
 		// module, its shoes tapped in turn.
-		Until (() => Play.Get<int> ("currentModule") == 5);
+		Play.Until (() => Play.Get<int> ("currentModule") == 5);
 		Assert.Equal (10, Play.Get<int> ("tutorialState"));
 		Play.Place ("leftShoeSensor", 150, 0);
 		Play.Place ("rightShoeSensor", 300, 0);
-		Until (() => Play.Get<int> ("tutorialState") == 11, () => Play.Input ("tap " + Play.At (150, 0), "tap " + Play.At (300, 0)));
+		Play.Until (() => Play.Get<int> ("tutorialState") == 11, () => Play.Input ("tap " + Play.At (150, 0), "tap " + Play.At (300, 0)));
 
 		// Step 11 ends with three space beans eaten, the second one high up, reached by a jump;
 		// the body sensor is laid on the hero and the bean's collider sized, as the scene would.
@@ -119,16 +110,16 @@ public class EndTests {
 		body.transform.localPosition = Vector3.zero;
 		((BoxCollider2D) body.collider2D).size = new Vector2 (60, 100);
 		((BoxCollider2D) bean.collider2D).size = new Vector2 (40, 40);
-		Until (() => Play.Get<int> ("tutorialState") == 12, () => {
+		Play.Until (() => Play.Get<int> ("tutorialState") == 12, () => {
 			if (bean.activeSelf && bean.transform.position.y > 0 && bean.transform.position.x < -100 && !Play.Get<bool> ("isJumping"))
 				Play.Input ("tap " + Play.At (-403.2f, -240));
 		});
 
 		// Step 12 waits for the rocket pig's boost; step 13 and the last step end on their timers.
-		Until (() => Play.Get<bool> ("pauseTutorial"));
+		Play.Until (() => Play.Get<bool> ("pauseTutorial"));
 		GameTests.Tap (Obj ("rpig"));
 		Assert.Equal (13, Play.Get<int> ("tutorialState"));
-		Until (() => Obj ("tutorial17").activeSelf);
+		Play.Until (() => Obj ("tutorial17").activeSelf);
 		Assert.True (GlobalsScript.tutorialOn);
 		Play.Input ("wait 6.5");
 		Assert.False (Obj ("tutorial17").activeSelf);

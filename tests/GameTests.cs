@@ -35,14 +35,6 @@ public class GameTests {
 	static float X (GameObject o) { return o.transform.position.x; }
 	static float Y (GameObject o) { return o.transform.position.y; }
 
-	// Runs frames until the condition holds (at most ten seconds).
-	static void Until (System.Func<bool> condition) {
-		for (int frame = 0; !condition (); frame++) {
-			Assert.True (frame < 600, "condition not reached");
-			Play.Input ("wait 0.0167");
-		}
-	}
-
 	// Taps a scene object where it stands, its collider sized as the scene gives it.
 	internal static void Tap (GameObject o) {
 		Play.Place (o.name, X (o), Y (o), 80, 80);
@@ -140,12 +132,12 @@ public class GameTests {
 	[Fact]
 	public void Monster_closes_in_on_the_Monstrometer_when_the_hero_is_hit () {
 		ToPlay ();
-		Until (() => Play.Get<bool> ("readyForModule5"));
+		Play.Until (() => Play.Get<bool> ("readyForModule5"));
 		GameObject icon = Play.Get<GameObject> ("monsterIcon");
 		float far = X (icon);
 		game.module9 ();
 		GameObject chunkers = GameObject.Find ("chunkers1");
-		Until (() => chunkers.GetComponent<EnemyScript> ().hasDamagedPlayer);
+		Play.Until (() => chunkers.GetComponent<EnemyScript> ().hasDamagedPlayer);
 		Play.Input ("wait 0.5");
 		Assert.True (Play.Get<float> ("monsterDistance") < 90);
 		Assert.True (X (icon) > far + 25);
@@ -156,7 +148,7 @@ public class GameTests {
 		ToPlay ();
 		game.module9 ();
 		GameObject chunkers = GameObject.Find ("chunkers1");
-		Until (() => X (chunkers) < 300);
+		Play.Until (() => X (chunkers) < 300);
 		Tap (chunkers);
 		Assert.True (chunkers.GetComponent<EnemyScript> ().isDead);
 		Assert.Single (Play.Get<System.Collections.ArrayList> ("popzapArray"));
@@ -183,7 +175,7 @@ public class GameTests {
 		GameObject copterpop = Play.Get<GameObject> ("copterpop1");
 		copterpop.transform.position = new Vector3 (0, 0, 3);
 		game.module6 ();
-		Until (() => Play.Get<float> ("quickShootCounter") > 0);
+		Play.Until (() => Play.Get<float> ("quickShootCounter") > 0);
 		Tap (copterpop);
 		Play.Input ("tap " + Play.At (-400, 200));
 		Assert.Equal (2, Play.Get<System.Collections.ArrayList> ("reticleArray").Count);
@@ -231,7 +223,7 @@ public class GameTests {
 		Assert.True (GameObject.Find ("pigDash19").activeSelf);
 		Play.Input ("wait 0.5");
 		Assert.True (X (GameObject.Find ("ace")) > -300);
-		Until (() => Play.Get<int> ("rocketPigActivatedCounter") == -1);
+		Play.Until (() => Play.Get<int> ("rocketPigActivatedCounter") == -1);
 		Assert.Equal ("catRunningAction", Play.Get<string> ("currentCatAnimation"));
 	}
 }

@@ -22,13 +22,18 @@ static class Play {
 		foreach (string line in lines) Program.Command (line);
 	}
 
-	// Runs frames with the button up until the scene is loaded, before its first frame.
-	public static void UntilLoaded (string scene) {
-		for (int frame = 0; Application.loadedLevelName != scene; frame++) {
-			if (frame == 6000) throw new TimeoutException (scene + " did not load");
+	// Runs frames with the button up until the condition holds (at most 40 seconds), doing the
+	// player's part, if any, before each.
+	public static void Until (Func<bool> done, Action player = null) {
+		for (int frame = 0; !done (); frame++) {
+			if (frame == 2400) throw new TimeoutException ("condition not reached");
+			if (player != null) player ();
 			Engine.Frame (UnityEngine.Input.mousePosition, false);
 		}
 	}
+
+	// Runs until the scene is loaded, before its first frame.
+	public static void UntilLoaded (string scene) { Until (() => Application.loadedLevelName == scene); }
 
 	// What the saved settings file holds for a key (without Key), or null.
 	public static string Saved (string key) {
