@@ -55,9 +55,7 @@ namespace UnityEngine {
 		}
 
 		internal Bounds WorldBounds () {
-			Vector3 scale = transform.localScale;
-			Transform t = transform.parent;
-			for (; t != null; t = t.parent) scale = Vector3.Scale (t.localScale, scale);
+			Vector3 scale = transform.lossyScale;
 			Vector3 center = transform.TransformPoint (offset);
 			return new Bounds (center, new Vector3 (Math.Abs (size.x * scale.x), Math.Abs (size.y * scale.y), 0));
 		}

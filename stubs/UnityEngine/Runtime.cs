@@ -67,9 +67,8 @@ namespace UnityEngine {
 			} while (starting.Count > 0);
 			if (Input.GetMouseButtonDown (0) && Camera.main != null) {
 				Vector2 point = Camera.main.ScreenToWorldPoint (mousePosition);
-				foreach (GameObject o in objects.ToList ())
-					if (o.activeInHierarchy && !o.destroyed && o.components.OfType<Collider2D> ().Any (c => c.enabled && c.OverlapPoint (point)))
-						foreach (MonoBehaviour b in o.components.OfType<MonoBehaviour> ().ToList ()) Call (b, "OnMouseDown");
+				foreach (GameObject o in CollidersAt (point).Select (c => c.gameObject).Distinct ().ToList ())
+					foreach (MonoBehaviour b in o.components.OfType<MonoBehaviour> ().ToList ()) Call (b, "OnMouseDown");
 			}
 			foreach (MonoBehaviour b in behaviours)
 				if (b.started && Live (b)) Call (b, "Update");
@@ -86,6 +85,11 @@ namespace UnityEngine {
 				levelToLoad = null;
 				LoadScene (name);
 			}
+		}
+
+		// The enabled colliders of active objects that hold the point.
+		internal static IEnumerable<Collider2D> CollidersAt (Vector2 point) {
+			return objects.Where (o => !o.destroyed && o.activeInHierarchy).SelectMany (o => o.components.OfType<Collider2D> ()).Where (c => c.enabled && c.OverlapPoint (point));
 		}
 
 		internal static void RequestLoad (string name) { levelToLoad = name; }
@@ -204,13 +208,7 @@ namespace UnityEngine {
 
 	public static class Physics2D {
 		// The first enabled collider of an active object that holds the point.
-		public static Collider2D OverlapPoint (Vector2 point) {
-			foreach (GameObject o in Engine.objects)
-				if (!o.destroyed && o.activeInHierarchy)
-					foreach (Collider2D c in o.components.OfType<Collider2D> ())
-						if (c.enabled && c.OverlapPoint (point)) return c;
-			return null;
-		}
+		public static Collider2D OverlapPoint (Vector2 point) { return Engine.CollidersAt (point).FirstOrDefault (); }
 	}
 
 	// A real HTTP GET, done by the time the constructor returns, so a yielded WWW resumes on the
