@@ -79,8 +79,7 @@ public class BootTests {
 	[Fact]
 	public void Main_menu_logo_slides_in_a_tap_snaps_it_then_flash_theme_and_buttons () {
 		Play.Boot ("musicoff=1");
-		Play.Input ("tap 300 300");
-		Play.UntilLoaded ("MainMenu");
+		Play.ToMenu ();
 		GameObject logo = GameObject.Find ("aceMenu");
 		logo.transform.position = new Vector3 (-1000, 0, 0);
 		Play.Input ("wait 1");

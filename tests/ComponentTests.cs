@@ -75,8 +75,7 @@ public class ComponentTests {
 	[Fact]
 	public void Game_start_back_to_menu_and_kills_change_what_their_code_says () {
 		Play.Boot ("tutorialoff=1");
-		Play.Input ("tap 300 300");
-		Play.UntilLoaded ("MainMenu");
+		Play.ToMenu ();
 		Application.LoadLevel ("MainGame");
 		Play.UntilLoaded ("MainGame");
 		Play.Input ("wait 0.02");

@@ -13,8 +13,7 @@ public class EndTests {
 	// Boots with these settings and starts a run: intro skipped, MainGame loaded, cut scene skipped.
 	static void StartRun (params string[] prefs) {
 		Play.Boot (prefs);
-		Play.Input ("tap 300 300");
-		Play.UntilLoaded ("MainMenu");
+		Play.ToMenu ();
 		EnterGame ();
 	}
 
@@ -128,8 +127,7 @@ public class EndTests {
 
 		Program.Boot ();
 		Assert.False (GlobalsScript.tutorialOn);
-		Play.Input ("tap 300 300");
-		Play.UntilLoaded ("MainMenu");
+		Play.ToMenu ();
 		EnterGame ();
 		Assert.Equal (19, Play.Get<int> ("tutorialState"));
 		Assert.False (Obj ("tutorial1").activeSelf);

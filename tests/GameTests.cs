@@ -9,8 +9,7 @@ public class GameTests {
 	// would: floor tiles 960 wide, before the game's first frame.
 	static void ToGame () {
 		Play.Boot ("tutorialoff=1");
-		Play.Input ("tap 300 300");
-		Play.UntilLoaded ("MainMenu");
+		Play.ToMenu ();
 		Application.LoadLevel ("MainGame");
 		Play.UntilLoaded ("MainGame");
 		game = GameObject.Find ("GameController").GetComponent<GameScript> ();

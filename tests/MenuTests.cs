@@ -6,8 +6,7 @@ public class MenuTests {
 	// Skips the intro, places the buttons apart and the options menu at rest off screen, as the
 	// scene file would, and lets the menu open. Returns the credits page, hidden from lookups then.
 	static GameObject Menu () {
-		Play.Input ("tap 300 300");
-		Play.UntilLoaded ("MainMenu");
+		Play.ToMenu ();
 		Play.Place ("startButton", 0, -100);
 		Play.Place ("optionsButton", 200, -200);
 		Play.Place ("highScoreButton", -200, -200);

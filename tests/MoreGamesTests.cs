@@ -46,8 +46,7 @@ public class MoreGamesTests {
 	// Boots into the main menu with the more-games button and its back button placed.
 	static void ToMenu () {
 		Play.Boot ();
-		Play.Input ("tap 300 300");
-		Play.UntilLoaded ("MainMenu");
+		Play.ToMenu ();
 		Play.Place ("MoreGamesButton", -350, -250);
 		Play.Place ("moreGamesBackButton", -400, 250);
 		Play.Input ("wait 0.5");

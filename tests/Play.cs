@@ -32,6 +32,12 @@ static class Play {
 		}
 	}
 
+	// Skips the intro with a tap and runs until the main menu is loaded, before its first frame.
+	public static void ToMenu () {
+		Input ("tap 300 300");
+		UntilLoaded ("MainMenu");
+	}
+
 	// Runs until the scene is loaded, before its first frame.
 	public static void UntilLoaded (string scene) { Until (() => Application.loadedLevelName == scene); }
 
