@@ -7,7 +7,7 @@ public class EnemyScript : MonoBehaviour {
 	public bool isDead;
 	public bool hasDamagedPlayer;
 	public bool flubbyCleared;
-	// 1 once the flubby was jumped over, 2 once it was slid under.
+	// 1 once the flubby was slid under, 2 once it hit the hero unslid.
 	public int hasSlid;
 	public int chunkersState;
 	public int flickyState;

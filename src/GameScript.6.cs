@@ -597,16 +597,16 @@ private void InputScript (Vector2 inputPosition, int touchPhase, bool isTouches)
 
 						if (flicky.GetComponent<EnemyScript> ().flickyVector.x == 0 && flicky.GetComponent<EnemyScript> ().flickyVector.y == 0) {
 							// Atan returns -π/2 to π/2, so its cosine is never negative. The sign
-							// is flipped below for leftward drags. For example, a drag of (30, 40)
+							// of both parts is flipped below for leftward drags. For example, a drag of (30, 40)
 							// gives θ ≈ 0.927, so the vector is (0.6, 0.8).
 							float theta = Mathf.Atan ((inputPosition.y - mouseDownPosition.y) / (inputPosition.x - mouseDownPosition.x));
 							float xVector = Mathf.Cos (theta);
+							float yVector = Mathf.Sin (theta);
 							
 							if (inputPosition.x < mouseDownPosition.x) {
 								xVector *= -1;
+								yVector *= -1;
 							}
-							
-							float yVector = Mathf.Sin (theta);
 							
 							flicky.GetComponent<EnemyScript> ().flickyVector.x = xVector;
 							flicky.GetComponent<EnemyScript> ().flickyVector.y = yVector;

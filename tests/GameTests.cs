@@ -154,18 +154,26 @@ public class GameTests {
 
 		GameObject grue = Play.Get<GameObject> ("grue1");
 		grue.SetActive (true);
+		// Away from the pause menu's Quit, which stands at the centre without the scene file.
+		grue.transform.position = new Vector3 (-100, 0, grue.transform.position.z);
 		Tap (grue);
 		Assert.Equal (GlobalsScript.grue2_Sprite, grue.GetComponent<SpriteRenderer> ().sprite);
 
+		// Up and to the right, then, the flicky caught again, up and to the left: it flies up both times.
 		GameObject flicky = Play.Get<GameObject> ("flicky");
 		flicky.SetActive (true);
-		Play.Place ("flicky", 100, 100);
-		Play.Input ("drag " + Play.At (20, 20) + " " + Play.At (100, 100));
 		EnemyScript state = flicky.GetComponent<EnemyScript> ();
-		Assert.True (state.flickyFlicked);
-		Assert.Equal (0.707, state.flickyVector.x, 0.01);
-		Play.Input ("wait 0.5");
-		Assert.True (Y (flicky) > 100);
+		foreach (float fromX in new float[] { 20, 180 }) {
+			state.flickyFlicked = false;
+			state.flickyVector = Vector2.zero;
+			Play.Place ("flicky", 100, 100);
+			Play.Input ("drag " + Play.At (fromX, 20) + " " + Play.At (100, 100));
+			Assert.True (state.flickyFlicked);
+			Assert.Equal ((100 - fromX) / 80 * 0.707, state.flickyVector.x, 0.01);
+			Assert.Equal (0.707, state.flickyVector.y, 0.01);
+			Play.Input ("wait 0.5");
+			Assert.True (Y (flicky) > 100);
+		}
 	}
 
 	[Fact]
