@@ -35,6 +35,20 @@ public class BootTests {
 	}
 
 	[Fact]
+	public void Boot_on_a_Japanese_machine_picks_the_Japanese_art () {
+		string lang = System.Environment.GetEnvironmentVariable ("LANG");
+		System.Environment.SetEnvironmentVariable ("LANG", "ja_JP.UTF-8");
+		try {
+			Play.Boot ();
+		} finally {
+			System.Environment.SetEnvironmentVariable ("LANG", lang);
+		}
+		Assert.Equal ("homescreen_ja_start_up", GlobalsScript.startButtonUp_Sprite.name);
+		Assert.Equal ("hud_ja_resume_up", GlobalsScript.resumeButton_Sprite.name);
+		Assert.Equal ("hud_ja_resume_down", GlobalsScript.resumeButtonDown_Sprite.name);
+	}
+
+	[Fact]
 	public void Intro_slides_the_characters_across_and_ends_by_itself () {
 		Play.Boot ();
 		Play.Input ("wait 1");
