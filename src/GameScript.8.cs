@@ -23,8 +23,8 @@ public partial class GameScript : MonoBehaviour
 			//check for shoe module fail
 			if (module1BugCounter > 6) {
 				// After more than 6 pulls are diverted to module1 while waiting for module5,
-				// module5 is forced, flicky is hidden and the counter restarts. Execution then
-				// continues into the checks below.
+				// module5 is forced, flicky is hidden and the counter restarts. This pull ends
+				// there.
 				module1BugCounter = 0;
 				flicky.SetActive (false);
 				Debug.Log ("FLICKY: MODULE 1");
@@ -32,6 +32,7 @@ public partial class GameScript : MonoBehaviour
 				nextModule = 5;
 				hillStatus = 0; 
 				changeSpeedModifier = 0;
+				return;
 			}
 
 			Debug.Log ("PULLING: " + monsterDistance + " " + currentModule + " " + readyForModule5);

@@ -106,6 +106,11 @@ public class GameTests {
 		Assert.True (printed.Split ("PULLING:").Length > 3);
 		Assert.True (Play.Get<int> ("currentModule") > 0);
 		Assert.True (GameObject.Find ("Score").transform.Find ("ScoreDigit2").gameObject.activeSelf);
+
+		// After more than six pulls diverted while module 5 waits, the next pull lays module 5 alone.
+		Play.Set ("module1BugCounter", 7);
+		game.PullNextModule ();
+		Assert.Equal (5, Play.Get<int> ("nextModule"));
 	}
 
 	[Fact]
