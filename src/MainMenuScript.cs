@@ -670,16 +670,17 @@ public class MainMenuScript : MonoBehaviour {
                     Vector3 startingPos;
 
                     //place games, increasing the starting position of the first one below the menu
-                    if (x == 0) {
+                    if (moreGames.Count == 0) {
                         startingPos = new Vector3(135.0f,320.0f,-3.0f);
                         moreGamesEntry.transform.position = new Vector3(startingPos.x,startingPos.y,-3.0f);
                     }
                     else {
-                        startingPos = ((GameObject)moreGames[x - 1]).transform.position;
+                        startingPos = ((GameObject)moreGames[moreGames.Count - 1]).transform.position;
                         // Each entry's top is placed at the previous entry's top minus that
                         // entry's rendered height. This relies on the previous entry having
-                        // already been scaled below.
-                        moreGamesEntry.transform.position = new Vector3(startingPos.x,startingPos.y - ((GameObject)moreGames[x - 1]).renderer.bounds.size.y,-3.0f);
+                        // already been scaled below. After back has cleared the list, the next
+                        // entry starts again at the top.
+                        moreGamesEntry.transform.position = new Vector3(startingPos.x,startingPos.y - ((GameObject)moreGames[moreGames.Count - 1]).renderer.bounds.size.y,-3.0f);
                     }
 
                     //resize the object to image width desired

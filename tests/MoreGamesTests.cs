@@ -119,5 +119,12 @@ public class MoreGamesTests {
 		Assert.False (GameObject.Find ("moreGamesStatus").renderer.enabled);
 		Assert.Empty (MainMenuScript.moreGames);
 		Assert.Equal (0, LiveEntries ());
+
+		// Back once the first entry has come: it and the entries still coming are destroyed.
+		Play.Input ("tap " + Play.At (-350, -250));
+		Play.Until (() => MainMenuScript.moreGames.Count == 1);
+		Play.Input ("tap " + Play.At (-400, 250), "wait 0.2");
+		Assert.Empty (MainMenuScript.moreGames);
+		Assert.Equal (0, LiveEntries ());
 	}
 }
