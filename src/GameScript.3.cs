@@ -760,8 +760,8 @@ public partial class GameScript : MonoBehaviour
                         if ((GlobalsScript.SFXOff != true))
                         {
                             // UnityEngine.Random.Range with ints excludes the top value, so rnd is
-                            // always 0, 1 or 2. Only the first three hit sounds can ever play.
-                            rnd = UnityEngine.Random.Range(0, 3);
+                            // 0 to 4, one for each of the five hit sounds.
+                            rnd = UnityEngine.Random.Range(0, 5);
                             if ((GlobalsScript.SFXOff != true))
                             {
                                 if ((rnd == 0))
@@ -2513,9 +2513,9 @@ public partial class GameScript : MonoBehaviour
                     this.popCount--;
                     if ((GlobalsScript.SFXOff != true))
                     {
-                        // Random.Range with ints excludes 3, so only the first three pop sounds
-                        // can play.
-                        rnd = UnityEngine.Random.Range(0, 3);
+                        // Random.Range with ints excludes 4, so rnd picks one of the four pop
+                        // sounds.
+                        rnd = UnityEngine.Random.Range(0, 4);
                         if ((rnd == 0))
                         {
                             GlobalsScript.audio.PlayOneShot(GlobalsScript.Copterpop1Sound);

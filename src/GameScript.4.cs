@@ -428,7 +428,7 @@ public partial class GameScript : MonoBehaviour {
 					if(quickShootCounter==0) {
 						flubby.transform.localPosition = new Vector3(flubby.transform.localPosition.x-200f*Time.deltaTime*speedModifier, flubby.transform.localPosition.y, flubby.transform.localPosition.z);
 					} else {
-						flubby.transform.localPosition = new Vector3(flubby.transform.localPosition.x-6f*Time.deltaTime*speedModifier, flubby.transform.localPosition.y, flubby.transform.localPosition.z);
+						flubby.transform.localPosition = new Vector3(flubby.transform.localPosition.x-6f*Time.deltaTime, flubby.transform.localPosition.y, flubby.transform.localPosition.z);
 					}
 
 					
@@ -554,9 +554,8 @@ public partial class GameScript : MonoBehaviour {
 						changeSpeedModifier-=0.04f;
 						//play hurt sound
 						if(GlobalsScript.SFXOff==false) {
-							// Range(0,3) with ints returns 0, 1 or 2, so the fourth sound is never
-							// chosen.
-							int r = UnityEngine.Random.Range(0,3);
+							// Range(0,4) with ints returns 0 to 3, one for each of the four sounds.
+							int r = UnityEngine.Random.Range(0,4);
 							if(r==0) {
 								GlobalsScript.audio.PlayOneShot(GlobalsScript.Copterpop1Sound);
 							} else if(r==1) {

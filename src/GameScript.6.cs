@@ -645,7 +645,6 @@ private void InputScript (Vector2 inputPosition, int touchPhase, bool isTouches)
                   }
                   else if (slideButton.GetComponent<SpriteRenderer> ().color.a >= 0.4019608f) {
                     slideButton.GetComponent<SpriteRenderer> ().color = new Color (slideButton.GetComponent<SpriteRenderer> ().color.r, slideButton.GetComponent<SpriteRenderer> ().color.g, slideButton.GetComponent<SpriteRenderer> ().color.b, slideButton.GetComponent<SpriteRenderer> ().color.a - 0.2f);
-                    slideButton.GetComponent<SpriteRenderer> ().color = new Color (slideButton.GetComponent<SpriteRenderer> ().color.r, slideButton.GetComponent<SpriteRenderer> ().color.g, slideButton.GetComponent<SpriteRenderer> ().color.b, slideButton.GetComponent<SpriteRenderer> ().color.a - 0.2f);
                   }
                 }
                 else {

@@ -101,9 +101,9 @@ public partial class GameScript : MonoBehaviour
 				this.chunkers2.GetComponent<EnemyScript>().isDead = false;
 				this.chunkers2.SetActive(true);
 			}
-			// The follower is taken from the lead's own chain, groundGuy6 or 7 for groundGuy5, so
-			// the two chains never share objects.
-			if (this.groundGuy5.activeInHierarchy)
+			// The follower is taken from the chain of the lead placed above (num2), groundGuy6 or 7
+			// for groundGuy5, so the two chains never share objects.
+			if (num2 == 2)
 			{
 				if (!this.groundGuy6.activeInHierarchy)
 				{
@@ -122,7 +122,7 @@ public partial class GameScript : MonoBehaviour
 					this.groundGuy7.transform.localPosition = new Vector3(this.currentFloorTail + 350f, num, this.groundGuy7.transform.localPosition.z);
 				}
 			}
-			if (this.groundGuy1.activeInHierarchy)
+			if (num2 == 1)
 			{
 				if (!this.groundGuy2.activeInHierarchy)
 				{

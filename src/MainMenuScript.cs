@@ -529,7 +529,7 @@ public class MainMenuScript : MonoBehaviour {
             Color newColor = blackScreen.GetComponent<SpriteRenderer>().color;
             newColor.a = Mathf.MoveTowards(newColor.a,0.0f,Time.deltaTime * 2.0f);
             blackScreen.GetComponent<SpriteRenderer>().color = newColor;
-            if (blackScreen.GetComponent<SpriteRenderer>().color.a == 0.0f && !blackScreen.activeInHierarchy) {
+            if (blackScreen.GetComponent<SpriteRenderer>().color.a == 0.0f && blackScreen.activeInHierarchy) {
                 blackScreen.SetActive(false);
             }
         }
@@ -627,8 +627,8 @@ public class MainMenuScript : MonoBehaviour {
         else {
             WWW moreGamesWWW = new WWW("https://www.studio.example/development/adimages/fartypig_moregames.plist");
             yield return moreGamesWWW;
-            // If the download fails, the loading sprite simply stays on screen and no entries are
-            // built.
+            // If the download fails, the error sprite replaces the loading sprite and no entries
+            // are built.
             if (moreGamesWWW.error == null) {
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.LoadXml(moreGamesWWW.data);
@@ -717,6 +717,9 @@ public class MainMenuScript : MonoBehaviour {
                     }
                     moreGames.Clear();
                 }
+            }
+            else {
+                moreGamesStatus.GetComponent<SpriteRenderer>().sprite = GlobalsScript.moregames_error_Sprite;
             }
         }
     }

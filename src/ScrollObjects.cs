@@ -114,10 +114,10 @@ public class ScrollObjects : MonoBehaviour {
 			MoveRepeater(building_2, 2.5f);
 		}
 		
-		// When the moon drops below the visible area it restarts and advances one phase. The pass
-		// that brings back Moon01 starts from a different point.
+		// When the moon drops below the visible area it restarts upright and advances one phase.
+		// The pass that brings back Moon01 starts from a different point.
 		if (moon.transform.localPosition.y < -GlobalsScript.screenOffset.y) {
-			moon.transform.Rotate(0,0,0);
+			moon.transform.localRotation = Quaternion.Euler(0,0,0);
 			if (moonState == 3) {
 				moon.transform.localPosition = new Vector3(-641, 270, moon.transform.localPosition.z);	
 			} else {

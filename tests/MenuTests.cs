@@ -87,8 +87,8 @@ public class MenuTests {
 	public void Start_fades_to_black_and_loads_the_game () {
 		Play.Boot ();
 		Menu ();
-		GameObject black = GameObject.Find ("blackScreen");
 		Play.Input (Tap ("startButton"), "wait 0.25");
+		GameObject black = GameObject.Find ("blackScreen");
 		Assert.InRange (black.GetComponent<SpriteRenderer> ().color.a, 0.4f, 0.6f);
 		Assert.Equal ("MainMenu", Application.loadedLevelName);
 		Assert.Contains ("Loading scene MainGame", Play.Printed ("wait 0.3"));
@@ -101,7 +101,8 @@ public class MenuTests {
 		Menu ();
 		Play.Input ("drag " + Play.At (0, -100) + " " + Play.At (0, -250), "wait 1");
 		Assert.Equal ("MainMenu", Application.loadedLevelName);
-		Assert.Equal (0, GameObject.Find ("blackScreen").GetComponent<SpriteRenderer> ().color.a);
+		// The black screen, off since the menu's fade-in, is not brought back to fade out.
+		Assert.Null (GameObject.Find ("blackScreen"));
 		Assert.Same (GlobalsScript.startButtonUp_Sprite, Shown ("startButton"));
 
 		Play.Input (Tap ("optionsButton"), "wait 1.5", "tap " + Play.At (300, 0), "wait 1");

@@ -90,7 +90,7 @@ public class MoreGamesTests {
 	}
 
 	[Fact]
-	public void More_games_offline_shows_the_error_sprite_and_a_404_leaves_the_loading_sprite () {
+	public void More_games_offline_or_with_a_404_shows_the_error_sprite () {
 		using HttpListener server = Serve (Path.Combine (ServedFiles (), "none"));
 		ToMenu ();
 		GameObject status = GameObject.Find ("moreGamesStatus");
@@ -102,7 +102,7 @@ public class MoreGamesTests {
 		Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 		Play.Input ("tap " + Play.At (-350, -250), "wait 0.2");
 		Assert.True (GlobalsScript.moreGamesOpen);
-		Assert.Same (GlobalsScript.moregames_loading_Sprite, status.GetComponent<SpriteRenderer> ().sprite);
+		Assert.Same (GlobalsScript.moregames_error_Sprite, status.GetComponent<SpriteRenderer> ().sprite);
 		Assert.True (status.renderer.enabled);
 		Assert.Equal (0, LiveEntries ());
 	}
