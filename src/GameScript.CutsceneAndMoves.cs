@@ -198,7 +198,7 @@ public partial class GameScript : MonoBehaviour {
 			}
 		} else if(cutSceneState==7) {
 			if(cutSceneTimer<0) {
-				cutSceneState=15;
+				cutSceneState=CUTSCENE_FINISHED;
 				blackScreen.transform.position = new Vector3(0, 0, blackScreen.transform.position.z);
 				blackScreen.GetComponent<SpriteRenderer>().color = new Color(255f/255f, 255f/255f, 255f/255f, 0f/255f);
 				blackScreen.SetActive(true);
@@ -215,7 +215,7 @@ public partial class GameScript : MonoBehaviour {
 		// State 15 is the shared exit point that both the natural end of state 7 and a skip lead
 		// to. Every other state fades blackScreen back toward transparent at 2 per second, so the
 		// fade to black takes about half a second.
-		if(cutSceneState==15) {
+		if(cutSceneState==CUTSCENE_FINISHED) {
 			if(blackScreen.activeInHierarchy) {
 				if(blackScreen.GetComponent<SpriteRenderer>().color.a<1) {
 					Color currentColor = blackScreen.GetComponent<SpriteRenderer> ().color;
@@ -438,7 +438,7 @@ public partial class GameScript : MonoBehaviour {
 						if(flubby.transform.localPosition.x>GlobalsScript.iPositionX(-18)) {
 							Debug.Log("FLUBBY PAUSE");
 
-							if(tutorialState==3) {
+							if(tutorialState==TUTORIAL_HERE_COMES_FLUBBY) {
 								if(slideWarning.activeInHierarchy==false) {
 									if(tutorial3SlideCounter==2) {
 										slideWarning.SetActive(true);

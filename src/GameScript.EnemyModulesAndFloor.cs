@@ -71,7 +71,7 @@ public partial class GameScript : MonoBehaviour
 		// Tutorial step 9 uses a fixed layout on top of the normal spawn: a flubby at 250 and a
 		// chunkers at 360 past the tail. It also adds a second ground enemy at 350, drawn from the
 		// same chain as the lead placed above.
-		if (this.tutorialState == 9)
+		if (this.tutorialState == TUTORIAL_THE_MORE_YOU_GET_HIT)
 		{
 			if (!this.flubby1.activeInHierarchy)
 			{
@@ -483,7 +483,7 @@ public partial class GameScript : MonoBehaviour
 		int num2 = UnityEngine.Random.Range(0, 2);
 		// In tutorial step 2 the hazard depends on the jump counter: the first jump gets a volcano
 		// and the second gets an eye pair. Any other count keeps the random pick.
-		if (this.tutorialState == 2)
+		if (this.tutorialState == TUTORIAL_TAP_EITHER_BUTTON_TO_JUMP)
 		{
 			if (this.tutorial2JumpCounter == 1)
 			{
@@ -574,7 +574,7 @@ public partial class GameScript : MonoBehaviour
 		uint num = 0u;
 		// While tutorialState is below 15, the prop, crystal and boulder rolls are all suppressed,
 		// so tutorial ground stays bare.
-		if (this.tutorialState < 15)
+		if (this.tutorialState < TUTORIAL_SKIP)
 		{
 			num = 3u;
 		}
@@ -623,7 +623,7 @@ public partial class GameScript : MonoBehaviour
 		}
 		// Gives a 1 in 5 chance of a crystal. The tutorial override of 5 can never equal 0.
 		uint num4 = (uint)UnityEngine.Random.Range(0, 5);
-		if (this.tutorialState < 15)
+		if (this.tutorialState < TUTORIAL_SKIP)
 		{
 			num4 = 5u;
 		}
@@ -634,7 +634,7 @@ public partial class GameScript : MonoBehaviour
 		}
 		// This is an independent roll, so a crystal and a boulder can both appear on one piece.
 		num4 = (uint)UnityEngine.Random.Range(0, 5);
-		if (this.tutorialState < 15)
+		if (this.tutorialState < TUTORIAL_SKIP)
 		{
 			num4 = 5u;
 		}

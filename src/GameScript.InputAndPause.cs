@@ -31,7 +31,7 @@ private void InputScript (Vector2 inputPosition, int touchPhase, bool isTouches)
 			if (skipText.activeInHierarchy && skipTextHit) {
 				// Setting the state to 15 jumps the cut scene straight to that state when Skip is
 				// tapped.
-				cutSceneState = 15;
+				cutSceneState = CUTSCENE_FINISHED;
 			}
 		}
 		
@@ -89,7 +89,7 @@ private void InputScript (Vector2 inputPosition, int touchPhase, bool isTouches)
         
         // Tutorial step 4 gives its praise only on the third counted step (counter == 2), and only
         // the first time any stored tap overlaps an active copterpop.
-        if (tutorialState == 4) {
+        if (tutorialState == TUTORIAL_THESE_ARE_COPTERPOPS) {
         
 
           if (tutorial4Counter == 2 && !greatDisplayedForThisStep) {
@@ -135,14 +135,14 @@ private void InputScript (Vector2 inputPosition, int touchPhase, bool isTouches)
               // closing in (scaled x below 980) and the tutorial is not already paused for it.
               bool pauseTutorialActive = false;
               if (tutorialState <= TUTORIAL_AWESOME_NOW) {
-                if (tutorialState == 3) {
+                if (tutorialState == TUTORIAL_HERE_COMES_FLUBBY) {
                   pauseTutorialActive =  true;
                 }
-                else if (tutorialState <= 1) {
+                else if (tutorialState <= TUTORIAL_ROCKETPIG) {
                   pauseTutorialActive = true;
                 }
 
-                else if (tutorialState == 2 && (gap1.activeInHierarchy && gap1.transform.position.x < GlobalsScript.iPositionX (980) 
+                else if (tutorialState == TUTORIAL_TAP_EITHER_BUTTON_TO_JUMP && (gap1.activeInHierarchy && gap1.transform.position.x < GlobalsScript.iPositionX (980) 
                 || gap2.activeInHierarchy && gap2.transform.position.x < GlobalsScript.iPositionX (980)) && !pauseTutorial) {
                   pauseTutorialActive = true;
                 }
@@ -177,7 +177,7 @@ private void InputScript (Vector2 inputPosition, int touchPhase, bool isTouches)
                     }
                   }
                   
-                  if (tutorialState == 2) {
+                  if (tutorialState == TUTORIAL_TAP_EITHER_BUTTON_TO_JUMP) {
                     if (!greatDisplayedForThisStep) {
                       DisplayGreat ();
                       greatDisplayedForThisStep = true;
@@ -585,7 +585,7 @@ private void InputScript (Vector2 inputPosition, int touchPhase, bool isTouches)
 					if (flicky.GetComponent<EnemyScript> ().flickyFlicked) {
 						
             
-          if (tutorialState == 5) {
+          if (tutorialState == TUTORIAL_HERE_IS_FLICKY) {
             if (!greatDisplayedForThisStep) {
               DisplayGreat ();
               greatDisplayedForThisStep = true;
@@ -624,7 +624,7 @@ private void InputScript (Vector2 inputPosition, int touchPhase, bool isTouches)
 			if (slideButtonDown && ((inputPosition.x - mouseDownPosition.x) > 40) && slideCounter == 0 && quickShootCounter == 0 && currentModule != 5) {
 				bool slideButtonHit = slideButton.collider2D.OverlapPoint (inputPosition);
 				
-				if (rocketPigActivatedCounter < 0 && tutorialState > 2) {
+				if (rocketPigActivatedCounter < 0 && tutorialState > TUTORIAL_TAP_EITHER_BUTTON_TO_JUMP) {
 					Debug.Log ("TRY SLIDE " + isJumping + " " + isFalling);
 					// A slide is allowed on the ground, or while falling below scaled y of 155
 					// when not dropping into a gap.
@@ -634,7 +634,7 @@ private void InputScript (Vector2 inputPosition, int touchPhase, bool isTouches)
 								// The slide then lasts for a count of 70.
 								slideCounter = 70;
 							
-							if (tutorialState > 4) {
+							if (tutorialState > TUTORIAL_THESE_ARE_COPTERPOPS) {
                 if (!GlobalsScript.isIPad) {
                   // After the tutorial, each slide fades the button by 0.2 until it reaches about
                   // 0.4. On iPad the check uses 0.4 directly.
@@ -668,7 +668,7 @@ private void InputScript (Vector2 inputPosition, int touchPhase, bool isTouches)
 									GlobalsScript.audio.PlayOneShot (GlobalsScript.SlideSound);
 								}
 
-                if (tutorialState == 3 && pauseTutorial) {
+                if (tutorialState == TUTORIAL_HERE_COMES_FLUBBY && pauseTutorial) {
                   pauseTutorial = false;
                 DisplayGreat ();
                   tutorial3SlideCounter++;
@@ -942,7 +942,7 @@ private void InputScript (Vector2 inputPosition, int touchPhase, bool isTouches)
                   chunkersTapWarningDone = true;
                 }
 							}
-      if (tutorialState == 6 && !greatDisplayedForThisStep) {
+      if (tutorialState == TUTORIAL_MEET_CHUNKERS && !greatDisplayedForThisStep) {
         DisplayGreat ();
         greatDisplayedForThisStep = true;
       }

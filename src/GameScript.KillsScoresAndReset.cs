@@ -18,7 +18,7 @@ public partial class GameScript : MonoBehaviour
 		g.GetComponent<EnemyScript>().hasSlid = 1;
 		
 		// In the tutorial, when slide is completed, display great popup
-		if(tutorialState == 3 && !greatDisplayedForThisStep)
+		if(tutorialState == TUTORIAL_HERE_COMES_FLUBBY && !greatDisplayedForThisStep)
 		{
 			DisplayGreat();
 			greatDisplayedForThisStep = true;	
@@ -54,7 +54,7 @@ public partial class GameScript : MonoBehaviour
 			g.GetComponent<EnemyScript>().isDead = true;
 			
 			// In the tutorial, when the copterpop is shot, display great popup
-			if(tutorialState == 4 && tutorial4Counter == 2 && !greatDisplayedForThisStep)
+			if(tutorialState == TUTORIAL_THESE_ARE_COPTERPOPS && tutorial4Counter == 2 && !greatDisplayedForThisStep)
 			{
 				// The tutorial is unpaused even when the enemy is off-screen; only the great popup
 				// needs it to be active.
@@ -651,7 +651,7 @@ public partial class GameScript : MonoBehaviour
 		{
 			// This overrides the 19 that InitializeVars set. It runs after the speed modifier was
 			// chosen, so it does not change that choice.
-			tutorialState = 0;
+			tutorialState = TUTORIAL_THIS_IS_ACE;
 			cutSceneTimer = 3f;
 		}
 		
@@ -665,8 +665,8 @@ public partial class GameScript : MonoBehaviour
 		Debug.Log("NEXTMODULE:" +  nextModule);
 		nextPulled = false;
 		gameStarted = true;
-		// Range(0, 17) returns 0 to 16, which is added on top of the constant.
-		rPigBlinkTimer = UnityEngine.Random.Range(0, 17) +TUTORIAL_WHEN_YOU_SEE_THESE_SHOES;
+		// Range(0, 17) returns 0 to 16, which is added to 10.
+		rPigBlinkTimer = UnityEngine.Random.Range(0, 17) +10;
 		
 	}
 	
@@ -679,8 +679,8 @@ public partial class GameScript : MonoBehaviour
 		Sprite runSprite = GlobalsScript.GetSprite(runString, runSpriteSheet);
 		cat.transform.Find("aceAnim").GetComponent<SpriteRenderer>().sprite = runSprite;
 		currentModule5Frame++;
-		// The counter wraps so it stays within 0 to TUTORIAL_THATS_ALL_HE_CAN_TAKE - 1.
-		currentModule5Frame = currentModule5Frame % TUTORIAL_THATS_ALL_HE_CAN_TAKE;
+		// The counter wraps so it stays within 0 to 11.
+		currentModule5Frame = currentModule5Frame % 12;
 	}
 
 	

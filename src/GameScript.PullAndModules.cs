@@ -93,7 +93,7 @@ public partial class GameScript : MonoBehaviour
 	        else if (num2 == 2)//10
 	        {
 	            module10();
-	            nextModule = TUTORIAL_WHEN_YOU_SEE_THESE_SHOES;//10;
+	            nextModule = 10;
 	        }
 	        else if (num2 == 3)
 	        {
@@ -217,14 +217,14 @@ public partial class GameScript : MonoBehaviour
 	        else if (num2 == 8)
 	        {
 	            module10();
-	            nextModule = TUTORIAL_WHEN_YOU_SEE_THESE_SHOES;//10;
+	            nextModule = 10;
 	        }
 
 			//spacebean
 			difficultyLevel = (int)(Mathf.Floor(distance / 500)+1);//used for pull diffculty and  space bean
 			// The bean never appears alongside module5, and only while beanCounter is below 3. Its
 			// height is either 50 or -100 at x 500.
-			if(nextModule!=5 && beanCounter < 3 && Random.Range(0, TUTORIAL_THATS_ALL_HE_CAN_TAKE) == 1)
+			if(nextModule!=5 && beanCounter < 3 && Random.Range(0, 12) == 1)
 			{
 				bean.SetActive (true);
 				if(Random.Range(0,2)==1)
@@ -242,7 +242,7 @@ public partial class GameScript : MonoBehaviour
 			{
 				Debug.Log ("FLICKY DRAW");
 				//flicky and copter popp need to be checked AFTER distance check to make sure it doesnt draw on flubby
-				if (Random.Range (0, TUTORIAL_WHEN_YOU_SEE_THESE_SHOES) == 1 || tutorialState == 9) {
+				if (Random.Range (0, 10) == 1 || tutorialState == TUTORIAL_THE_MORE_YOU_GET_HIT) {
 					//set flicky states
 					flicky.SetActive (true);
 					flicky.transform.Find ("flickyAnim").gameObject.GetComponent<Animator>().enabled = true;
@@ -277,7 +277,7 @@ public partial class GameScript : MonoBehaviour
 			{
 				// The rocketship and background flubby are decorations rolled independently of the
 				// module choice, and only while not already active.
-				int rn = Random.Range(0,TUTORIAL_THATS_ALL_HE_CAN_TAKE);
+				int rn = Random.Range(0,12);
 				if(rn == 1)
 				{
 					rocketship.SetActive (true);
@@ -289,7 +289,7 @@ public partial class GameScript : MonoBehaviour
 			//background flubby all game no player one
 			if (!backgroundFlubby.activeInHierarchy) 
 			{ 
-				int rn2 = Random.Range(0,TUTORIAL_THATS_ALL_HE_CAN_TAKE); 
+				int rn2 = Random.Range(0,12); 
 				if(rn2 == 1)
 				{
 					backgroundFlubby.transform.localPosition = new Vector3(GlobalsScript.iPositionX(1000), -30,backgroundFlubby.transform.localPosition.z);
@@ -329,11 +329,11 @@ public partial class GameScript : MonoBehaviour
 					{
 					case 1: //random pull
 	                    module10();
-						nextModule = TUTORIAL_WHEN_YOU_SEE_THESE_SHOES;//10;
+						nextModule = 10;
 						break;
 					case 2: //random pull
 	                    module10();
-						nextModule = TUTORIAL_WHEN_YOU_SEE_THESE_SHOES;//10;
+						nextModule = 10;
 						break;
 					case 3: //random pull
 	                    module8();
@@ -513,7 +513,7 @@ public partial class GameScript : MonoBehaviour
 							    break;
 						case 1: //random pull
 	                            module10();
-							    nextModule = TUTORIAL_WHEN_YOU_SEE_THESE_SHOES;//10;
+							    nextModule = 10;
 							    break;
 						case 2: //random pull
 	                            module8();
@@ -558,7 +558,7 @@ public partial class GameScript : MonoBehaviour
 			//random pos on 2 tiles screen
             int num = Random.Range(0, 22);
 			gap1.transform.localPosition = new Vector3 ((20+(num*20))/100f, -0.085f, gap1.transform.localPosition.z);
-			if(tutorialState==2)
+			if(tutorialState==TUTORIAL_TAP_EITHER_BUTTON_TO_JUMP)
 			{
 				// During the jump tutorial, the gap is fixed at 3.8 instead of using the random
 				// spot.
@@ -581,7 +581,7 @@ public partial class GameScript : MonoBehaviour
 			//random pos on 2 tiles screen
             int num = Random.Range(0, 22);
 			gap2.transform.localPosition = new Vector3 ((20+(num*20))/100f, -0.085f, gap2.transform.localPosition.z);
-            if (tutorialState == 2 && !jumpWarning.activeInHierarchy && !jumpGapWarningDone) {
+            if (tutorialState == TUTORIAL_TAP_EITHER_BUTTON_TO_JUMP && !jumpWarning.activeInHierarchy && !jumpGapWarningDone) {
                 jumpWarning.SetActive (true);
  		        jumpWarning.renderer.enabled = true;
 		        jumpWarning.GetComponent<SpriteRenderer>().color = new Color(1,1,1,1);                   
@@ -717,13 +717,12 @@ public partial class GameScript : MonoBehaviour
 				}
 				if (c == 2) {
 					// The third copterpop caps height at 650 (0..4 steps). The fourth is lowered
-					// by TUTORIAL_THATS_ALL_HE_CAN_TAKE, and the uint result must stay
-					// non-negative.
+					// by 12, and the uint result must stay non-negative.
 					num2 = (uint)(550 + (Random.Range(0, 5) * 25));
 				} else if (c < 3) {
 					num2 = (uint)(550 + (Random.Range(0, 6) * 25));
 				} else {
-					num2 = (uint)(550 + (Random.Range(0, 6) * 25) - TUTORIAL_THATS_ALL_HE_CAN_TAKE);
+					num2 = (uint)(550 + (Random.Range(0, 6) * 25) - 12);
 				}
 
 				if(c==0)

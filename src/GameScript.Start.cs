@@ -228,14 +228,12 @@ public partial class GameScript : MonoBehaviour {
 		pigDashArray[7] = GameObject.Find ("pigDash8");
 		pigDashArray[8] = GameObject.Find ("pigDash9");
 		pigDashArray[9] = GameObject.Find ("pigDash10");
-		// The named tutorial constants must equal the slots they replace (10 through 14), or
-		// another pigDashArray entry is overwritten and one stays null. The array has 19 slots, so
-		// the valid indices are 0 to 18.
-		pigDashArray[TUTORIAL_WHEN_YOU_SEE_THESE_SHOES] = GameObject.Find ("pigDash11");
-		pigDashArray[TUTORIAL_THESE_ARE_SPACE_BEANS] = GameObject.Find ("pigDash12");
-		pigDashArray[TUTORIAL_THATS_ALL_HE_CAN_TAKE] = GameObject.Find ("pigDash13");
-		pigDashArray[TUTORIAL_NOT_ONLY_DID_THAT] = GameObject.Find ("pigDash14");
-		pigDashArray[TUTORIAL_AWESOME_NOW] = GameObject.Find ("pigDash15");
+		// The array has 19 slots, so the valid indices are 0 to 18.
+		pigDashArray[10] = GameObject.Find ("pigDash11");
+		pigDashArray[11] = GameObject.Find ("pigDash12");
+		pigDashArray[12] = GameObject.Find ("pigDash13");
+		pigDashArray[13] = GameObject.Find ("pigDash14");
+		pigDashArray[14] = GameObject.Find ("pigDash15");
 		pigDashArray[15] = GameObject.Find ("pigDash16");
 		pigDashArray[16] = GameObject.Find ("pigDash17");
 		pigDashArray[17] = GameObject.Find ("pigDash18");
@@ -335,7 +333,7 @@ public partial class GameScript : MonoBehaviour {
 		// tutorialState jumps to 19, the state that hides the tutorial.
 		if(GlobalsScript.tutorialOn && !GlobalsScript.aceMode)
 		{
-			tutorialState = 0;
+			tutorialState = TUTORIAL_THIS_IS_ACE;
 			monsterDistance = 100.0f;
 		}
 		else
@@ -450,10 +448,8 @@ public partial class GameScript : MonoBehaviour {
 		highScoreWord = GameObject.Find ("highScoreWord");
 		
 
-		// TUTORIAL_WHEN_YOU_SEE_THESE_SHOES also indexes pigDashArray, so it is used here as a
-		// count as well. Changing that constant resizes both touch arrays.
-		touchDownArray = new Vector2[TUTORIAL_WHEN_YOU_SEE_THESE_SHOES];
-		hasSwipedArray = new bool[TUTORIAL_WHEN_YOU_SEE_THESE_SHOES];
+		touchDownArray = new Vector2[10];
+		hasSwipedArray = new bool[10];
 		copterpopTouchArray = new ArrayList(); 
 		reticleArray = new ArrayList ();
 

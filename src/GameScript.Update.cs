@@ -294,13 +294,12 @@ public partial class GameScript : MonoBehaviour
                 }
             }
 
-            // Pig dashes with an index below TUTORIAL_THESE_ARE_SPACE_BEANS get move mode 1, and
-            // the rest get mode 2. The index is used as a threshold against the tutorial constant.
+            // Pig dashes with an index below 11 get move mode 1, and the rest get mode 2.
             for (p = 0; (p < this.pigDashArray.Length); p++)
             {
                 if (this.pigDashArray[p].activeInHierarchy)
                 {
-                    if ((p < TUTORIAL_THESE_ARE_SPACE_BEANS))
+                    if ((p < 11))
                     {
                         this.MovePigDash(this.pigDashArray[p], 1);
                     }
@@ -613,7 +612,7 @@ public partial class GameScript : MonoBehaviour
                     // Tutorial step 2 pauses the game when the gap reaches screen x 275, but only
                     // if the player has not already jumped and the jump pause has not happened
                     // yet.
-                    if (((currentFloor.activeInHierarchy == true) && (this.tutorialState == 2)))
+                    if (((currentFloor.activeInHierarchy == true) && (this.tutorialState == TUTORIAL_TAP_EITHER_BUTTON_TO_JUMP)))
                     {
                         if ((currentFloor.transform.position.x < GlobalsScript.iPositionX(275f)))
                         {
@@ -983,7 +982,7 @@ public partial class GameScript : MonoBehaviour
                         // Increasing tutorial4Counter from 1 to 2 makes sure this happens only
                         // once.
                         if (((this.whiteScreen.GetComponent<SpriteRenderer>().color.a >= 0.6078431f) &&
-                             (this.tutorialState == 4)))
+                             (this.tutorialState == TUTORIAL_THESE_ARE_COPTERPOPS)))
                         {
                             if ((this.tutorial4Counter == 1))
                             {
@@ -2116,7 +2115,7 @@ public partial class GameScript : MonoBehaviour
             // is disabled when its alpha reaches 0.
             if (this.tutorialState <= TUTORIAL_AWESOME_NOW)
             {
-                if (((this.tutorialState > 0) && (this.tutorial1.activeInHierarchy == true)))
+                if (((this.tutorialState > TUTORIAL_THIS_IS_ACE) && (this.tutorial1.activeInHierarchy == true)))
                 {
                     Debug.Log("TUTORIAL FADE OUT");
                     if ((this.tutorial1.GetComponent<SpriteRenderer>().color.a > 0f))
@@ -2132,7 +2131,7 @@ public partial class GameScript : MonoBehaviour
                     }
                 }
 
-                if (((this.tutorialState > 1) && (this.tutorial2.activeInHierarchy == true)))
+                if (((this.tutorialState > TUTORIAL_ROCKETPIG) && (this.tutorial2.activeInHierarchy == true)))
                 {
                     if ((this.tutorial2.GetComponent<SpriteRenderer>().color.a > 0f))
                     {
@@ -2146,7 +2145,7 @@ public partial class GameScript : MonoBehaviour
                     }
                 }
 
-                if (((this.tutorialState > 2) && (this.tutorial3.activeInHierarchy == true)))
+                if (((this.tutorialState > TUTORIAL_TAP_EITHER_BUTTON_TO_JUMP) && (this.tutorial3.activeInHierarchy == true)))
                 {
                     if ((this.tutorial3.GetComponent<SpriteRenderer>().color.a > 0f))
                     {
@@ -2160,7 +2159,7 @@ public partial class GameScript : MonoBehaviour
                     }
                 }
 
-                if (((this.tutorialState > 3) && (this.tutorial4.activeInHierarchy == true)))
+                if (((this.tutorialState > TUTORIAL_HERE_COMES_FLUBBY) && (this.tutorial4.activeInHierarchy == true)))
                 {
                     if ((this.tutorial4.GetComponent<SpriteRenderer>().color.a > 0f))
                     {
@@ -2174,7 +2173,7 @@ public partial class GameScript : MonoBehaviour
                     }
                 }
 
-                if (((this.tutorialState > 4) && (this.tutorial5.activeInHierarchy == true)))
+                if (((this.tutorialState > TUTORIAL_THESE_ARE_COPTERPOPS) && (this.tutorial5.activeInHierarchy == true)))
                 {
                     if ((this.tutorial5.GetComponent<SpriteRenderer>().color.a > 0f))
                     {
@@ -2188,7 +2187,7 @@ public partial class GameScript : MonoBehaviour
                     }
                 }
 
-                if (((this.tutorialState > 5) && (this.tutorial6.activeInHierarchy == true)))
+                if (((this.tutorialState > TUTORIAL_HERE_IS_FLICKY) && (this.tutorial6.activeInHierarchy == true)))
                 {
                     if ((this.tutorial6.GetComponent<SpriteRenderer>().color.a > 0f))
                     {
@@ -2202,7 +2201,7 @@ public partial class GameScript : MonoBehaviour
                     }
                 }
 
-                if (((this.tutorialState > 6) && (this.tutorial7.activeInHierarchy == true)))
+                if (((this.tutorialState > TUTORIAL_MEET_CHUNKERS) && (this.tutorial7.activeInHierarchy == true)))
                 {
                     if ((this.tutorial7.GetComponent<SpriteRenderer>().color.a > 0f))
                     {
@@ -2216,7 +2215,7 @@ public partial class GameScript : MonoBehaviour
                     }
                 }
 
-                if (this.tutorialState > 7)
+                if (this.tutorialState > TUTORIAL_BTW)
                 {
                     if ((this.tutorial8.activeInHierarchy == true))
                     {
@@ -2247,7 +2246,7 @@ public partial class GameScript : MonoBehaviour
                     }
                 }
 
-                if (((this.tutorialState > 8) && (this.tutorial10.activeInHierarchy == true)))
+                if (((this.tutorialState > TUTORIAL_MONSTROMETER) && (this.tutorial10.activeInHierarchy == true)))
                 {
                     if ((this.tutorial10.GetComponent<SpriteRenderer>().color.a > 0f))
                     {
@@ -2261,7 +2260,7 @@ public partial class GameScript : MonoBehaviour
                     }
                 }
 
-                if (((this.tutorialState > 9) && (this.tutorial11.activeInHierarchy == true)))
+                if (((this.tutorialState > TUTORIAL_THE_MORE_YOU_GET_HIT) && (this.tutorial11.activeInHierarchy == true)))
                 {
                     if ((this.tutorial11.GetComponent<SpriteRenderer>().color.a > 0f))
                     {
@@ -2431,7 +2430,7 @@ public partial class GameScript : MonoBehaviour
                             // While module 5 is pending and the speed is below its base
                             // (changeSpeedModifier < 0), the monster closes at 60 per second, but
                             // never below 28.
-                            if ((((this.changeSpeedModifier < 0f) && this.readyForModule5) && (this.tutorialState > 8)))
+                            if ((((this.changeSpeedModifier < 0f) && this.readyForModule5) && (this.tutorialState > TUTORIAL_MONSTROMETER)))
                             {
                                 if ((this.monsterDistance >= 28f))
                                 {
@@ -2466,7 +2465,7 @@ public partial class GameScript : MonoBehaviour
             // The monster appears once the distance drops below 35. It comes in at x -880 and then
             // tracks x = -1055 + (100 - distance)×6.6. For example, distance 35 gives about -626
             // and distance 0 gives -395.
-            if (((this.monsterDistance < 35f) && (this.tutorialState > 0)))
+            if (((this.monsterDistance < 35f) && (this.tutorialState > TUTORIAL_THIS_IS_ACE)))
             {
                 if ((this.monster.activeInHierarchy != true))
                 {
@@ -3450,7 +3449,7 @@ public partial class GameScript : MonoBehaviour
         {
             // In tutorial step 2, the jump buttons work only once a gap is near, at screen x 200,
             // and not while the tutorial is paused.
-            if ((((this.tutorialState == 2) &&
+            if ((((this.tutorialState == TUTORIAL_TAP_EITHER_BUTTON_TO_JUMP) &&
                   (((this.gap1.activeInHierarchy == true) && (this.gap1.transform.position.x < GlobalsScript.iPositionX(200f))) || ((this.gap2.activeInHierarchy == true) && (this.gap2.transform.position.x < GlobalsScript.iPositionX(200f)))))))
             {
                 if ((this.pauseTutorial != true))
@@ -3476,7 +3475,7 @@ public partial class GameScript : MonoBehaviour
                     Debug.Log("isFALLING false 1004");
                     // After tutorial step 4, each jump off iPad dims both jump buttons by 0.1 down
                     // to 0.3. Below 10/255 they snap to 0. On iPad the dimming stops at 0.3.
-                    if (this.tutorialState > 4)
+                    if (this.tutorialState > TUTORIAL_THESE_ARE_COPTERPOPS)
                     {
                         if (this.jumpLeftButton.GetComponent<SpriteRenderer>().color.a > 0)
                         {
@@ -3600,7 +3599,7 @@ public partial class GameScript : MonoBehaviour
                 }
 
                 // During tutorial step 2, jumps are always full height while a gap is on screen.
-                if ((this.tutorialState == 2))
+                if ((this.tutorialState == TUTORIAL_TAP_EITHER_BUTTON_TO_JUMP))
                 {
                     if ((this.gap1.activeInHierarchy || this.gap2.activeInHierarchy))
                     {
@@ -3834,8 +3833,8 @@ public partial class GameScript : MonoBehaviour
                         this.scoreThrottle = 0;
                         this.UpdateScore(this.score, this.displayedScore, this.scoreArray);
                         // The score display moves left as digits are added, by 22 per extra digit.
-                        // Scores below TUTORIAL_WHEN_YOU_SEE_THESE_SHOES use SCORE_X.
-                        if ((this.score < TUTORIAL_WHEN_YOU_SEE_THESE_SHOES))
+                        // Scores below 10 use SCORE_X.
+                        if ((this.score < 10))
                         {
                             this.scoreObject.transform.position = new Vector3(SCORE_X,
                                 this.scoreObject.transform.position.y,
@@ -3912,8 +3911,7 @@ public partial class GameScript : MonoBehaviour
 
         // The pig blinks. The timer drains at 10 per second. Between 0 and -1, the blink sprite
         // for the current bean stage shows for 0.1 seconds. After that, the open-eyed sprite comes
-        // back and the next blink is set 1.7 seconds apart or more, offset by
-        // TUTORIAL_WHEN_YOU_SEE_THESE_SHOES.
+        // back and the next blink is set 1 to 2.6 seconds on.
         if ((this.rPigBlinkTimer > 0f))
         {
             this.rPigBlinkTimer -= (10f * Time.deltaTime);
@@ -3952,9 +3950,8 @@ public partial class GameScript : MonoBehaviour
                 this.rpig.GetComponent<SpriteRenderer>().sprite = GlobalsScript.rpig3_Sprite;
             }
 
-            // The random part, 0–16 with the top value excluded, is added to the constant as a
-            // float.
-            this.rPigBlinkTimer = (UnityEngine.Random.Range(0, 17) + TUTORIAL_WHEN_YOU_SEE_THESE_SHOES);
+            // The random part, 0–16 with the top value excluded, is added to 10 as a float.
+            this.rPigBlinkTimer = (UnityEngine.Random.Range(0, 17) + 10);
         }
 
         // The slide warning scrolls right at 440 per second and wraps from 200 back to -280. After
