@@ -307,8 +307,8 @@ public partial class GameScript : MonoBehaviour
 	{
 		// The integer Range excludes its upper bound and returns 0 to 15, so
 		// gameOverMsgSpriteArray needs at least 16 entries.
-		int num = UnityEngine.Random.Range(0, 16);
-		return GlobalsScript.gameOverMsgSpriteArray[num];
+		int random = UnityEngine.Random.Range(0, 16);
+		return GlobalsScript.gameOverMsgSpriteArray[random];
 	}
 	
 	//Starts the Game, called when clicking on STARTBUTTON

@@ -62,10 +62,10 @@ public partial class GameScript : MonoBehaviour
 	            return;
 	        }
 
-			// The upper bound is exclusive, so num2 is 0..8. Module1 is reached by both 0 and 5,
+			// The upper bound is exclusive, so roll is 0..8. Module1 is reached by both 0 and 5,
 			// giving it double weight.
-			int num2 = Random.Range(0, 9);
-			Debug.Log ("PULL: " + num2);
+			int roll = Random.Range(0, 9);
+			Debug.Log ("PULL: " + roll);
 	        // Pending module1Counter pulls take priority over the roll. A module5 is always
 	        // followed by a module1.
 	        if (module1Counter > 0)
@@ -79,62 +79,62 @@ public partial class GameScript : MonoBehaviour
 	            module1();
 	            nextModule = 1;
 	        }
-	        else if (num2 == 0)
+	        else if (roll == 0)
 	        {
 	            module1();
 	            nextModule = 1;
 	        }
-	        else if (num2 == 1)
+	        else if (roll == 1)
 	        {
 
 	            module2();
 	            nextModule = 2;
 	        }
-	        else if (num2 == 2)//10
+	        else if (roll == 2)//10
 	        {
 	            module10();
 	            nextModule = 10;
 	        }
-	        else if (num2 == 3)
+	        else if (roll == 3)
 	        {
 
 	            module4();
 	            nextModule = 4;
 	        }
-	        else if (num2 == 4)
+	        else if (roll == 4)
 	        {
 	            //no doubles ever for conditions
 	            if(currentModule==6)
 	            {
 	                // The re-roll gives 0..5 and never picks module6 again. Module2 has two of the
 	                // six outcomes.
-	                num2 = Random.Range(0, 6);
-	                if (num2 == 0)
+	                roll = Random.Range(0, 6);
+	                if (roll == 0)
 	                {
 	                    module2();
 	                    nextModule = 2;
 	                }
-	                else if (num2 == 1)
+	                else if (roll == 1)
 	                {
 	                    module2();
 	                    nextModule = 2;
 	                }
-	                else if (num2 == 2)
+	                else if (roll == 2)
 	                {
 	                    module4();
 	                    nextModule = 4;
 	                }
-	                else if (num2 == 3)
+	                else if (roll == 3)
 	                {
 	                    module1();
 	                    nextModule = 1;
 	                }
-	                else if (num2 == 4)
+	                else if (roll == 4)
 	                {
 	                    module8();
 	                    nextModule = 8;
 	                }
-	                else if (num2 == 5)
+	                else if (roll == 5)
 	                {
 	                    module10();
 	                    nextModule = 10;
@@ -146,12 +146,12 @@ public partial class GameScript : MonoBehaviour
 	                nextModule = 6;
 	            }
 	        }
-	        else if (num2 == 5)
+	        else if (roll == 5)
 	        {
 	            module1();
 	            nextModule = 1;
 	        }
-	        else if (num2 == 6)
+	        else if (roll == 6)
 	        {
 	            //day only
 	            if(currentModule==8)
@@ -165,44 +165,44 @@ public partial class GameScript : MonoBehaviour
 	                nextModule = 8;
 	            }
 	        }
-	        else if (num2 == 7)
+	        else if (roll == 7)
 	        {
 	            if (currentModule == 9) //don't repeat
 	            {
 	                // The re-roll gives 0..6 and never picks module9 again. Module2 has two of the
 	                // seven outcomes.
-	                num2 = Random.Range(0, 7);
-	                if (num2 == 0)
+	                roll = Random.Range(0, 7);
+	                if (roll == 0)
 	                {
 	                    module2();
 	                    nextModule = 2;
 	                }
-	                else if (num2 == 1)
+	                else if (roll == 1)
 	                {
 	                    module2();
 	                    nextModule = 2;
 	                }
-	                else if (num2 == 2)
+	                else if (roll == 2)
 	                {
 	                    module4();
 	                    nextModule = 4;
 	                }
-	                else if (num2 == 3)
+	                else if (roll == 3)
 	                {
 	                    module6();
 	                    nextModule = 6;
 	                }
-	                else if (num2 == 4)
+	                else if (roll == 4)
 	                {
 	                    module1();
 	                    nextModule = 1;
 	                }
-	                else if (num2 == 5)
+	                else if (roll == 5)
 	                {
 	                    module8();
 	                    nextModule = 8;
 	                }
-	                else if (num2 == 6)
+	                else if (roll == 6)
 	                {
 	                    module10();
 	                    nextModule = 10;
@@ -214,7 +214,7 @@ public partial class GameScript : MonoBehaviour
 	                nextModule = 9;
 	            }
 	        }
-	        else if (num2 == 8)
+	        else if (roll == 8)
 	        {
 	            module10();
 	            nextModule = 10;
@@ -504,8 +504,8 @@ public partial class GameScript : MonoBehaviour
 				else
 				{     
 					// The roll is 0..2, so the default case is never reached.
-					uint num4 = (uint)Random.Range(0,3);  
-					switch(num4)
+					uint tutorialRoll = (uint)Random.Range(0,3);  
+					switch(tutorialRoll)
 					    {
 						case 0: //4 
 	                            module4();
@@ -556,8 +556,8 @@ public partial class GameScript : MonoBehaviour
 			setupFloor (1);
 			gap1.SetActive (true);
 			//random pos on 2 tiles screen
-            int num = Random.Range(0, 22);
-			gap1.transform.localPosition = new Vector3 ((20+(num*20))/100f, -0.085f, gap1.transform.localPosition.z);
+            int gapSlot = Random.Range(0, 22);
+			gap1.transform.localPosition = new Vector3 ((20+(gapSlot*20))/100f, -0.085f, gap1.transform.localPosition.z);
 			if(tutorialState==TUTORIAL_TAP_EITHER_BUTTON_TO_JUMP)
 			{
 				// During the jump tutorial, the gap is fixed at 3.8 instead of using the random
@@ -579,8 +579,8 @@ public partial class GameScript : MonoBehaviour
 			setupFloor (2);
 			gap2.SetActive (true);
 			//random pos on 2 tiles screen
-            int num = Random.Range(0, 22);
-			gap2.transform.localPosition = new Vector3 ((20+(num*20))/100f, -0.085f, gap2.transform.localPosition.z);
+            int gapSlot = Random.Range(0, 22);
+			gap2.transform.localPosition = new Vector3 ((20+(gapSlot*20))/100f, -0.085f, gap2.transform.localPosition.z);
             if (tutorialState == TUTORIAL_TAP_EITHER_BUTTON_TO_JUMP && !jumpWarning.activeInHierarchy && !jumpGapWarningDone) {
                 jumpWarning.SetActive (true);
  		        jumpWarning.renderer.enabled = true;
@@ -662,14 +662,14 @@ public partial class GameScript : MonoBehaviour
 			setupFloor (2);
 		}
 		
-		uint num = (uint)0;
+		uint xOffset = 0;
 		// The height is 550 + 0..5 × 25, so 550 to 675, doubled before conversion. The y value
 		// also goes through iPositionX.
-		uint num2 = (uint)(550 + (Random.Range(0, 6) * 25)); 
+		uint height = (uint)(550 + (Random.Range(0, 6) * 25)); 
 		copterpop1.SetActive (true);
-		copterpop1.transform.localPosition = new Vector3 (GlobalsScript.iPositionX((float)((690 + num)*2)), GlobalsScript.iPositionX((float)(num2*2)), copterpop1.transform.localPosition.z);
+		copterpop1.transform.localPosition = new Vector3 (GlobalsScript.iPositionX((690 + xOffset)*2), GlobalsScript.iPositionX(height*2), copterpop1.transform.localPosition.z);
 		// The drop point is 420 units left of where the copterpop spawns.
-		copterpop1.GetComponent<EnemyScript> ().copterpopDropX = (float)copterpop1.transform.localPosition.x + -420;
+		copterpop1.GetComponent<EnemyScript> ().copterpopDropX = copterpop1.transform.localPosition.x + -420;
 
 		copterpopTapWarning.SetActive (false);
 		// The tap warning is hidden first, then re-shown on first use or while the tutorial is
@@ -683,71 +683,71 @@ public partial class GameScript : MonoBehaviour
 		}
 
 		//hardcoded based off distance as they are always on screen :(
-		uint maxCount = (uint)0;
+		uint maxCount = 0;
 		// Extra copterpops scale with distance: 0 below 500, 1 from 500, 2 from 1000, 3 from 2000
 		// and 4 from 3500.
 		if (distance >= 3500) 
 		{
-			maxCount = (uint)4;
+			maxCount = 4;
 		} 
 		else if (distance >= 2000) 
 		{
-			maxCount = (uint)3;
+			maxCount = 3;
 		} 
 		else if (distance >= 1000) 
 		{
-			maxCount = (uint)2;
+			maxCount = 2;
 		} 
 		else if (distance >= 500) 
 		{
-			maxCount = (uint)1;
+			maxCount = 1;
 		}
 		
-		uint counter = (uint)0;
-		for (uint c = (uint)0; c < maxCount; c++)
+		uint counter = 0;
+		for (uint c = 0; c < maxCount; c++)
 		{
 			if (counter < maxCount)
 			{
 				// The x offsets are 75, 150 and 225 for the first three. The fourth gives 75 × 0 +
 				// 37 = 37, and must keep c+1-4 non-negative in uint.
 				if (c < 3) {
-					num = (uint)(75 * (c + 1));
+					xOffset = 75 * (c + 1);
 				} else {
-					num = (uint)(75 * ((c + 1 - 4)) + 37);
+					xOffset = 75 * ((c + 1 - 4)) + 37;
 				}
 				if (c == 2) {
 					// The third copterpop caps height at 650 (0..4 steps). The fourth is lowered
 					// by 12, and the uint result must stay non-negative.
-					num2 = (uint)(550 + (Random.Range(0, 5) * 25));
+					height = (uint)(550 + (Random.Range(0, 5) * 25));
 				} else if (c < 3) {
-					num2 = (uint)(550 + (Random.Range(0, 6) * 25));
+					height = (uint)(550 + (Random.Range(0, 6) * 25));
 				} else {
-					num2 = (uint)(550 + (Random.Range(0, 6) * 25) - 12);
+					height = (uint)(550 + (Random.Range(0, 6) * 25) - 12);
 				}
 
 				if(c==0)
 				{
 					copterpop2.SetActive (true);
-                    copterpop2.transform.localPosition=new Vector3(GlobalsScript.iPositionX((float)((690 + num)*2)),GlobalsScript.iPositionX((float)(num2*2)),copterpop2.transform.localPosition.z);
-					copterpop2.GetComponent<EnemyScript> ().copterpopDropX = (float)copterpop2.transform.localPosition.x + -420;
+                    copterpop2.transform.localPosition=new Vector3(GlobalsScript.iPositionX((690 + xOffset)*2),GlobalsScript.iPositionX(height*2),copterpop2.transform.localPosition.z);
+					copterpop2.GetComponent<EnemyScript> ().copterpopDropX = copterpop2.transform.localPosition.x + -420;
 				}
 				else if(c==1)
 				{
 					copterpop3.SetActive (true);
-                    copterpop3.transform.localPosition = new Vector3(GlobalsScript.iPositionX((float)((690 + num)*2)),GlobalsScript.iPositionX((float)(num2*2)),copterpop3.transform.localPosition.z);
-					copterpop3.GetComponent<EnemyScript> ().copterpopDropX = (float)copterpop3.transform.localPosition.x + -420;
+                    copterpop3.transform.localPosition = new Vector3(GlobalsScript.iPositionX((690 + xOffset)*2),GlobalsScript.iPositionX(height*2),copterpop3.transform.localPosition.z);
+					copterpop3.GetComponent<EnemyScript> ().copterpopDropX = copterpop3.transform.localPosition.x + -420;
 				}
 				else if(c==2)
 				{
 					copterpop4.SetActive (true);
-                    copterpop4.transform.localPosition = new Vector3(GlobalsScript.iPositionX((float)((690 + num)*2)),GlobalsScript.iPositionX((float)(num2*2)),copterpop4.transform.localPosition.z);
-					copterpop4.GetComponent<EnemyScript> ().copterpopDropX = (float)copterpop4.transform.localPosition.x + -420;
+                    copterpop4.transform.localPosition = new Vector3(GlobalsScript.iPositionX((690 + xOffset)*2),GlobalsScript.iPositionX(height*2),copterpop4.transform.localPosition.z);
+					copterpop4.GetComponent<EnemyScript> ().copterpopDropX = copterpop4.transform.localPosition.x + -420;
 				}
 				if(c==3)
 				{
 					copterpop5.SetActive (true);
-                    copterpop5.transform.localPosition = new Vector3(GlobalsScript.iPositionX((float)((690 + num)*2)),GlobalsScript.iPositionX((float)(num2*2)),copterpop5.transform.localPosition.z);
-					copterpop5.GetComponent<EnemyScript> ().copterpopDropX = (float)copterpop5.transform.localPosition.x + -420;
+                    copterpop5.transform.localPosition = new Vector3(GlobalsScript.iPositionX((690 + xOffset)*2),GlobalsScript.iPositionX(height*2),copterpop5.transform.localPosition.z);
+					copterpop5.GetComponent<EnemyScript> ().copterpopDropX = copterpop5.transform.localPosition.x + -420;
 				}
 			}
 		}	
