@@ -198,20 +198,20 @@ public partial class GameScript : MonoBehaviour
 	/// Magma has no once-only flag and drains speed for as long as it overlaps the body. Half a
 	/// second of contact costs 0.3 * 0.5 = 0.15.
 	/// </summary>
-	private void MoveMagma(GameObject theGameObject, GameObject volcano)
+	private void MoveMagma(GameObject magma, GameObject volcano)
 	{
-		if(theGameObject.transform.position.x < GlobalsScript.iPositionX(-25f))
+		if(magma.transform.position.x < GlobalsScript.iPositionX(-25f))
 		{
 			// Leaving the screen hides the whole volcano, not just this magma object.
 			volcano.SetActive(false);
 		}
 		else if(this.hitWall == false)
 		{
-			if(theGameObject.transform.position.x < -190f)
+			if(magma.transform.position.x < -190f)
 			{
-				if(theGameObject.GetComponent<EnemyScript>().isDead == false && rocketPigActivatedCounter < 0)
+				if(magma.GetComponent<EnemyScript>().isDead == false && rocketPigActivatedCounter < 0)
 				{
-					bool hitPlayer = theGameObject.collider2D.bounds.Intersects(this.bodySensor.collider2D.bounds);
+					bool hitPlayer = magma.collider2D.bounds.Intersects(this.bodySensor.collider2D.bounds);
 
 					if(hitPlayer == true)
 					{
@@ -405,36 +405,36 @@ public partial class GameScript : MonoBehaviour
 					
 					if(_flicky.GetComponent<EnemyScript>().hasDamagedPlayer == false)
 					{
-						float getY;
+						float ySpeed;
 						
 						// The 25-unit dead zone keeps the flicky from jittering once level with
 						// the cat.
 						if(this.cat.transform.position.y > _flicky.transform.position.y && (this.cat.transform.position.y - 25f) > _flicky.transform.position.y)
 						{
-							getY = 50f;
+							ySpeed = 50f;
 						}
 						else if(this.cat.transform.position.y < _flicky.transform.position.y && (this.cat.transform.position.y + 25f) < _flicky.transform.position.y)
 						{
-							getY = -50f;
+							ySpeed = -50f;
 						}
 						else
 						{
-							getY = 0f;
+							ySpeed = 0f;
 						}
 						
 						// Horizontal homing pulls x into the 180–200 band at 400 units per second,
 						// independent of speedModifier.
 						if(_flicky.transform.position.x > GlobalsScript.iPositionX(200f))
 						{
-							_flicky.transform.position = new Vector3(_flicky.transform.position.x - 400f * Time.deltaTime, _flicky.transform.position.y + getY * Time.deltaTime * speedModifier, _flicky.transform.position.z);
+							_flicky.transform.position = new Vector3(_flicky.transform.position.x - 400f * Time.deltaTime, _flicky.transform.position.y + ySpeed * Time.deltaTime * speedModifier, _flicky.transform.position.z);
 						}
 						else if(_flicky.transform.position.x < GlobalsScript.iPositionX(180f))
 						{
-							_flicky.transform.position = new Vector3(_flicky.transform.position.x + 400f * Time.deltaTime, _flicky.transform.position.y + getY * Time.deltaTime * speedModifier, _flicky.transform.position.z);
+							_flicky.transform.position = new Vector3(_flicky.transform.position.x + 400f * Time.deltaTime, _flicky.transform.position.y + ySpeed * Time.deltaTime * speedModifier, _flicky.transform.position.z);
 						}
 						else
 						{
-							_flicky.transform.position = new Vector3(_flicky.transform.position.x, _flicky.transform.position.y + getY * Time.deltaTime * speedModifier, _flicky.transform.position.z);
+							_flicky.transform.position = new Vector3(_flicky.transform.position.x, _flicky.transform.position.y + ySpeed * Time.deltaTime * speedModifier, _flicky.transform.position.z);
 						}
 					}
 					else
