@@ -17,31 +17,26 @@ public partial class GameScript : MonoBehaviour
         // can set it again, so a slide allowance never carries over from the previous frame.
         this.canSlide = false;
 
-        Vector2 _worldPosition14, _worldPosition12, _touchPosition5;
+        Vector2 mouseWorldPosition, touchWorldPosition;
         int j;
         int p;
         GameObject copterpopZap;
         int i;
-        Color originalBGEColor;
+        Color fadeColor;
         int d;
         Vector3 worldPoint;
         bool hitCopterpop;
-        GameObject currentFloor;
+        GameObject gap;
         float _num;
-        Color c1071, orbitAlpha, c1081, c1091;
         float rnd;
-        Vector2 _worldPosition13, _worldPosition15;
-        bool resLeft;
-        bool boolRight, boolLeft;
-        float defaultFollowY, modulePos;
+        bool onLeftButton, onRightButton;
+        float rpigFollowX, jumpHeightOffset;
         Color _color;
         float b;
         Color c101, c111, c121, color46, color47, color48;
         float g2;
         Color c141, c151, c161, c171, c181, c191, c231;
-        Color c621, c631, c641, c651, c661, c671, c681;
-        bool resRight;
-        float _touchPosition6;
+        float slideWarningY;
         float colorSkyR, colorSkyG, colorSkyB;
         // Each finger is tracked by its fingerId. The Moved and Ended phases are measured against
         // the point where that same finger first touched, so several fingers can be on screen at
@@ -87,21 +82,21 @@ public partial class GameScript : MonoBehaviour
         {
             // ScreenToWorldPoint returns a Vector3, and the implicit conversion to Vector2 keeps
             // only x and y.
-            _worldPosition12 = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-            this.InputScript(_worldPosition12, 0, false);
-            this.InputMovedScript(_worldPosition12);
+            mouseWorldPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            this.InputScript(mouseWorldPosition, 0, false);
+            this.InputMovedScript(mouseWorldPosition);
         }
 
         if (Input.GetMouseButton(0) && Input.touchCount == 0)
         {
-            _worldPosition13 = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-            this.InputScript(_worldPosition13, 2, false);
+            mouseWorldPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            this.InputScript(mouseWorldPosition, 2, false);
         }
 
         if (Input.GetMouseButtonUp(0) && Input.touchCount == 0)
         {
-            _worldPosition14 = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-            this.InputScript(_worldPosition14, 1, false);
+            mouseWorldPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            this.InputScript(mouseWorldPosition, 1, false);
         }
 
         // All world simulation is inside this block: sky tint, background props, enemies, gaps and
@@ -574,10 +569,10 @@ public partial class GameScript : MonoBehaviour
                 }
             }
 
-            foreach (GameObject obj in this.popzapArray_ToRemove)
+            foreach (GameObject inactiveZap in this.popzapArray_ToRemove)
             {
-                this.popzapArray.Remove(obj);
-                Object.Destroy(obj);
+                this.popzapArray.Remove(inactiveZap);
+                Object.Destroy(inactiveZap);
             }
 
             this.popzapArray_ToRemove.Clear();
@@ -599,22 +594,22 @@ public partial class GameScript : MonoBehaviour
                 {
                     // The gap paired with the current floor segment is chosen: gap1 for floor_1
                     // and gap2 for floor_2. gap1 is the fallback.
-                    currentFloor = this.gap1;
+                    gap = this.gap1;
                     if ((this.currentFloor == this.floor_1))
                     {
-                        currentFloor = this.gap1;
+                        gap = this.gap1;
                     }
                     else if ((this.currentFloor == this.floor_2))
                     {
-                        currentFloor = this.gap2;
+                        gap = this.gap2;
                     }
 
                     // Tutorial step 2 pauses the game when the gap reaches screen x 275, but only
                     // if the player has not already jumped and the jump pause has not happened
                     // yet.
-                    if (((currentFloor.activeInHierarchy == true) && (this.tutorialState == TUTORIAL_TAP_EITHER_BUTTON_TO_JUMP)))
+                    if (((gap.activeInHierarchy == true) && (this.tutorialState == TUTORIAL_TAP_EITHER_BUTTON_TO_JUMP)))
                     {
-                        if ((currentFloor.transform.position.x < GlobalsScript.iPositionX(275f)))
+                        if ((gap.transform.position.x < GlobalsScript.iPositionX(275f)))
                         {
                             // This Debug.Log runs on every frame the condition holds. It does not
                             // run just once.
@@ -633,16 +628,16 @@ public partial class GameScript : MonoBehaviour
                     {
                         if ((i == 0))
                         {
-                            currentFloor = this.gap1;
+                            gap = this.gap1;
                         }
                         else
                         {
-                            currentFloor = this.gap2;
+                            gap = this.gap2;
                         }
 
-                        if (((currentFloor.transform.position.x > -330f) &&
-                             (currentFloor.transform.position.x < -230f) &&
-                             (this.rocketPigActivatedCounter < 0) && (currentFloor.activeInHierarchy == true)))
+                        if (((gap.transform.position.x > -330f) &&
+                             (gap.transform.position.x < -230f) &&
+                             (this.rocketPigActivatedCounter < 0) && (gap.activeInHierarchy == true)))
                         {
                             // checkForFalling is set right before it is tested, so the outer test
                             // always passes. Whether the player falls depends only on the jump
@@ -694,9 +689,9 @@ public partial class GameScript : MonoBehaviour
                                 }
                             }
                         }
-                        else if ((currentFloor.transform.position.x < -640f))
+                        else if ((gap.transform.position.x < -640f))
                         {
-                            currentFloor.SetActive(false);
+                            gap.SetActive(false);
                         }
                     }
                 }
@@ -972,9 +967,9 @@ public partial class GameScript : MonoBehaviour
                 {
                     if ((this.whiteScreen.GetComponent<SpriteRenderer>().color.a < 0.6078431f))
                     {
-                        c1071 = this.whiteScreen.GetComponent<SpriteRenderer>().color;
-                        c1071.a = Mathf.MoveTowards(c1071.a, 0.6078431f, (Time.deltaTime * 3.5f));
-                        this.whiteScreen.GetComponent<SpriteRenderer>().color = c1071;
+                        fadeColor = this.whiteScreen.GetComponent<SpriteRenderer>().color;
+                        fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0.6078431f, (Time.deltaTime * 3.5f));
+                        this.whiteScreen.GetComponent<SpriteRenderer>().color = fadeColor;
                     }
                     else
                     {
@@ -1071,16 +1066,16 @@ public partial class GameScript : MonoBehaviour
             // and 100 at 60 units per second. Its bob state is kept in GlobalsScript.
             if (((this.quickShootCounter == 0f) && (this.rocketPigActivatedCounter < 0)))
             {
-                defaultFollowY = 0f;
+                rpigFollowX = 0f;
                 // cutSceneFinished is always true inside this block, so the else branch does not
                 // run here.
                 if (GlobalsScript.cutSceneFinished)
                 {
-                    defaultFollowY = this.cat.transform.localPosition.x - 65f;
+                    rpigFollowX = this.cat.transform.localPosition.x - 65f;
                 }
                 else
                 {
-                    defaultFollowY = this.rpig.transform.localPosition.x;
+                    rpigFollowX = this.rpig.transform.localPosition.x;
                 }
 
                 // The bob flips direction at 70 going down and at 100 going up. The offset can
@@ -1088,7 +1083,7 @@ public partial class GameScript : MonoBehaviour
                 if ((GlobalsScript.rpigUp == false))
                 {
                     GlobalsScript.rpigY -= (60f * Time.deltaTime);
-                    this.rpig.transform.localPosition = new Vector3(defaultFollowY,
+                    this.rpig.transform.localPosition = new Vector3(rpigFollowX,
                         this.cat.transform.localPosition.y + GlobalsScript.rpigY,
                         this.rpig.transform.localPosition.z);
                     if ((GlobalsScript.rpigY <= 70f))
@@ -1099,7 +1094,7 @@ public partial class GameScript : MonoBehaviour
                 else
                 {
                     GlobalsScript.rpigY += (60f * Time.deltaTime);
-                    this.rpig.transform.localPosition = new Vector3(defaultFollowY,
+                    this.rpig.transform.localPosition = new Vector3(rpigFollowX,
                         this.cat.transform.localPosition.y + GlobalsScript.rpigY,
                         this.rpig.transform.localPosition.z);
                     if ((GlobalsScript.rpigY >= 100f))
@@ -1128,9 +1123,9 @@ public partial class GameScript : MonoBehaviour
             // is deactivated on the next frame.
             if ((this.fartFlash.GetComponent<SpriteRenderer>().color.a > (25f / 255)))
             {
-                orbitAlpha = this.fartFlash.GetComponent<SpriteRenderer>().color;
-                orbitAlpha.a = Mathf.MoveTowards(orbitAlpha.a, 0f, (Time.deltaTime * 3.5f));
-                this.fartFlash.GetComponent<SpriteRenderer>().color = orbitAlpha;
+                fadeColor = this.fartFlash.GetComponent<SpriteRenderer>().color;
+                fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 3.5f));
+                this.fartFlash.GetComponent<SpriteRenderer>().color = fadeColor;
                 if ((this.copterpopFlash == true))
                 {
                     // Colour alpha is a 0–1 value, so these tests against 200 and 250 never pass,
@@ -1154,8 +1149,10 @@ public partial class GameScript : MonoBehaviour
 
                 if ((this.fartFlash.GetComponent<SpriteRenderer>().color.a <= (25f / 255)))
                 {
-                    c1081 = this.fartFlash.GetComponent<SpriteRenderer>().color;
-                    this.fartFlash.GetComponent<SpriteRenderer>().color = new Color(c1081.r, c1081.g, c1081.b, 0f);
+                    this.fartFlash.GetComponent<SpriteRenderer>().color = new Color(
+                        this.fartFlash.GetComponent<SpriteRenderer>().color.r,
+                        this.fartFlash.GetComponent<SpriteRenderer>().color.g,
+                        this.fartFlash.GetComponent<SpriteRenderer>().color.b, 0f);
                 }
             }
             else
@@ -1347,10 +1344,10 @@ public partial class GameScript : MonoBehaviour
                             if ((this.tutorial1.GetComponent<SpriteRenderer>().color.a < 1f))
                             {
                                 Debug.Log("TUTORIAL STATE:" + this.tutorialState);
-                                originalBGEColor = this.tutorial1.GetComponent<SpriteRenderer>().color;
-                                originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f,
+                                fadeColor = this.tutorial1.GetComponent<SpriteRenderer>().color;
+                                fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f,
                                     (Time.deltaTime * 4f));
-                                this.tutorial1.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                                this.tutorial1.GetComponent<SpriteRenderer>().color = fadeColor;
                             }
                         }
 
@@ -1368,19 +1365,19 @@ public partial class GameScript : MonoBehaviour
                         {
                             if ((this.tutorial2.GetComponent<SpriteRenderer>().color.a < 1f))
                             {
-                                originalBGEColor = this.tutorial2.GetComponent<SpriteRenderer>().color;
-                                originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f,
+                                fadeColor = this.tutorial2.GetComponent<SpriteRenderer>().color;
+                                fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f,
                                     (Time.deltaTime * 4f));
-                                this.tutorial2.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                                this.tutorial2.GetComponent<SpriteRenderer>().color = fadeColor;
                             }
                         }
 
                         // The rocket pig fades in during step 1 at 4 alpha per second.
                         if ((this.rpig.GetComponent<SpriteRenderer>().color.a < 1f))
                         {
-                            originalBGEColor = this.rpig.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                            this.rpig.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.rpig.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                            this.rpig.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
 
                         break;
@@ -1408,28 +1405,28 @@ public partial class GameScript : MonoBehaviour
                         {
                             if ((this.tutorial3.GetComponent<SpriteRenderer>().color.a < 1f))
                             {
-                                originalBGEColor = this.tutorial3.GetComponent<SpriteRenderer>().color;
-                                originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, Time.deltaTime);
-                                this.tutorial3.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                                fadeColor = this.tutorial3.GetComponent<SpriteRenderer>().color;
+                                fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, Time.deltaTime);
+                                this.tutorial3.GetComponent<SpriteRenderer>().color = fadeColor;
                             }
                         }
 
                         if ((this.jumpLeftButton.GetComponent<SpriteRenderer>().color.a < 1f))
                         {
-                            originalBGEColor = this.jumpLeftButton.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                            this.jumpLeftButton.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.jumpLeftButton.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                            this.jumpLeftButton.GetComponent<SpriteRenderer>().color = fadeColor;
                             // Both jump buttons take the left button's colour, so they fade as
                             // one.
-                            this.jumpRightButton.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            this.jumpRightButton.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
 
                         if ((this.floor_1.GetComponent<SpriteRenderer>().color.a < 1f))
                         {
-                            originalBGEColor = this.floor_1.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, Time.deltaTime);
-                            this.floor_1.GetComponent<SpriteRenderer>().color = originalBGEColor;
-                            this.floor_2.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.floor_1.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, Time.deltaTime);
+                            this.floor_1.GetComponent<SpriteRenderer>().color = fadeColor;
+                            this.floor_2.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
 
                         this.beanCanFlashTimer -= (50f * Time.deltaTime);
@@ -1480,32 +1477,32 @@ public partial class GameScript : MonoBehaviour
                         {
                             if ((this.tutorial4.GetComponent<SpriteRenderer>().color.a < 1f))
                             {
-                                originalBGEColor = this.tutorial4.GetComponent<SpriteRenderer>().color;
-                                originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, Time.deltaTime);
-                                this.tutorial4.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                                fadeColor = this.tutorial4.GetComponent<SpriteRenderer>().color;
+                                fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, Time.deltaTime);
+                                this.tutorial4.GetComponent<SpriteRenderer>().color = fadeColor;
                             }
                         }
 
                         if ((this.slideButton.GetComponent<SpriteRenderer>().color.a < 1f))
                         {
-                            originalBGEColor = this.slideButton.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, Time.deltaTime);
-                            this.slideButton.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.slideButton.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, Time.deltaTime);
+                            this.slideButton.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
 
                         if ((this.jumpLeftButton.GetComponent<SpriteRenderer>().color.a > (175f / 255f)))
                         {
-                            originalBGEColor = this.jumpLeftButton.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 175f / 255f, (Time.deltaTime * 4f));
-                            this.jumpLeftButton.GetComponent<SpriteRenderer>().color = originalBGEColor;
-                            this.jumpRightButton.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.jumpLeftButton.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 175f / 255f, (Time.deltaTime * 4f));
+                            this.jumpLeftButton.GetComponent<SpriteRenderer>().color = fadeColor;
+                            this.jumpRightButton.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
 
                         if ((this.blackBehindScreen.GetComponent<SpriteRenderer>().color.a > (200f / 255f)))
                         {
-                            originalBGEColor = this.blackBehindScreen.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 200f / 255f, Time.deltaTime);
-                            this.blackBehindScreen.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.blackBehindScreen.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 200f / 255f, Time.deltaTime);
+                            this.blackBehindScreen.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
 
                         if ((this.tutorial3SlideCounter > 4))
@@ -1534,25 +1531,25 @@ public partial class GameScript : MonoBehaviour
                             if (((this.tutorial5.GetComponent<SpriteRenderer>().color.a < 1f) &&
                                  (this.tutorial4Timer == 0f)))
                             {
-                                originalBGEColor = this.tutorial5.GetComponent<SpriteRenderer>().color;
-                                originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, Time.deltaTime);
-                                this.tutorial5.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                                fadeColor = this.tutorial5.GetComponent<SpriteRenderer>().color;
+                                fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, Time.deltaTime);
+                                this.tutorial5.GetComponent<SpriteRenderer>().color = fadeColor;
                             }
                         }
 
                         if ((this.jumpLeftButton.GetComponent<SpriteRenderer>().color.a < 1f))
                         {
-                            originalBGEColor = this.jumpLeftButton.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                            this.jumpLeftButton.GetComponent<SpriteRenderer>().color = originalBGEColor;
-                            this.jumpRightButton.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.jumpLeftButton.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                            this.jumpLeftButton.GetComponent<SpriteRenderer>().color = fadeColor;
+                            this.jumpRightButton.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
 
                         if ((this.blackBehindScreen.GetComponent<SpriteRenderer>().color.a > (175f / 255f)))
                         {
-                            originalBGEColor = this.blackBehindScreen.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 175f / 255, (Time.deltaTime * 2f));
-                            this.blackBehindScreen.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.blackBehindScreen.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 175f / 255, (Time.deltaTime * 2f));
+                            this.blackBehindScreen.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
 
                         if ((this.tutorial4Counter > 4))
@@ -1577,17 +1574,17 @@ public partial class GameScript : MonoBehaviour
                         {
                             if ((this.tutorial6.GetComponent<SpriteRenderer>().color.a < 1f))
                             {
-                                originalBGEColor = this.tutorial6.GetComponent<SpriteRenderer>().color;
-                                originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                                this.tutorial6.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                                fadeColor = this.tutorial6.GetComponent<SpriteRenderer>().color;
+                                fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                                this.tutorial6.GetComponent<SpriteRenderer>().color = fadeColor;
                             }
                         }
 
                         if ((this.blackBehindScreen.GetComponent<SpriteRenderer>().color.a > (150f / 255f)))
                         {
-                            originalBGEColor = this.blackBehindScreen.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 150f / 255, (Time.deltaTime * 2f));
-                            this.blackBehindScreen.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.blackBehindScreen.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 150f / 255, (Time.deltaTime * 2f));
+                            this.blackBehindScreen.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
 
                         if ((this.tutorial5Counter > 3))
@@ -1614,17 +1611,17 @@ public partial class GameScript : MonoBehaviour
                         {
                             if ((this.tutorial7.GetComponent<SpriteRenderer>().color.a < 1f))
                             {
-                                originalBGEColor = this.tutorial7.GetComponent<SpriteRenderer>().color;
-                                originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                                this.tutorial7.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                                fadeColor = this.tutorial7.GetComponent<SpriteRenderer>().color;
+                                fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                                this.tutorial7.GetComponent<SpriteRenderer>().color = fadeColor;
                             }
                         }
 
                         if ((this.blackBehindScreen.GetComponent<SpriteRenderer>().color.a > (125f / 255f)))
                         {
-                            originalBGEColor = this.blackBehindScreen.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 125f / 255, (Time.deltaTime * 2f));
-                            this.blackBehindScreen.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.blackBehindScreen.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 125f / 255, (Time.deltaTime * 2f));
+                            this.blackBehindScreen.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
 
                         if ((this.tutorial6Counter > 4))
@@ -1649,9 +1646,9 @@ public partial class GameScript : MonoBehaviour
                         {
                             if ((this.tutorial8.GetComponent<SpriteRenderer>().color.a < 1f))
                             {
-                                originalBGEColor = this.tutorial8.GetComponent<SpriteRenderer>().color;
-                                originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                                this.tutorial8.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                                fadeColor = this.tutorial8.GetComponent<SpriteRenderer>().color;
+                                fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                                this.tutorial8.GetComponent<SpriteRenderer>().color = fadeColor;
                             }
                         }
 
@@ -1671,10 +1668,10 @@ public partial class GameScript : MonoBehaviour
                             {
                                 if ((this.tutorial9.GetComponent<SpriteRenderer>().color.a < 1f))
                                 {
-                                    originalBGEColor = this.tutorial9.GetComponent<SpriteRenderer>().color;
-                                    originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f,
+                                    fadeColor = this.tutorial9.GetComponent<SpriteRenderer>().color;
+                                    fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f,
                                         (Time.deltaTime * 4f));
-                                    this.tutorial9.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                                    this.tutorial9.GetComponent<SpriteRenderer>().color = fadeColor;
                                 }
                             }
                         }
@@ -1682,9 +1679,9 @@ public partial class GameScript : MonoBehaviour
                         {
                             if ((this.tutorial9.GetComponent<SpriteRenderer>().color.a < 1f))
                             {
-                                originalBGEColor = this.tutorial9.GetComponent<SpriteRenderer>().color;
-                                originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                                this.tutorial9.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                                fadeColor = this.tutorial9.GetComponent<SpriteRenderer>().color;
+                                fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                                this.tutorial9.GetComponent<SpriteRenderer>().color = fadeColor;
                             }
                         }
 
@@ -1730,19 +1727,19 @@ public partial class GameScript : MonoBehaviour
                         {
                             if ((this.tutorial10.GetComponent<SpriteRenderer>().color.a < 1f))
                             {
-                                originalBGEColor = this.tutorial10.GetComponent<SpriteRenderer>().color;
-                                originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                                this.tutorial10.GetComponent<SpriteRenderer>().color = originalBGEColor;
-                                this.monsterIcon.GetComponent<SpriteRenderer>().color = originalBGEColor;
-                                this.theMeter.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                                fadeColor = this.tutorial10.GetComponent<SpriteRenderer>().color;
+                                fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                                this.tutorial10.GetComponent<SpriteRenderer>().color = fadeColor;
+                                this.monsterIcon.GetComponent<SpriteRenderer>().color = fadeColor;
+                                this.theMeter.GetComponent<SpriteRenderer>().color = fadeColor;
                             }
                         }
 
                         if ((this.blackBehindScreen.GetComponent<SpriteRenderer>().color.a > (100f / 255f)))
                         {
-                            originalBGEColor = this.blackBehindScreen.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 100f / 255, (Time.deltaTime * 2f));
-                            this.blackBehindScreen.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.blackBehindScreen.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 100f / 255, (Time.deltaTime * 2f));
+                            this.blackBehindScreen.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
 
                         break;
@@ -1761,9 +1758,9 @@ public partial class GameScript : MonoBehaviour
                         {
                             if ((this.tutorial11.GetComponent<SpriteRenderer>().color.a < 1f))
                             {
-                                originalBGEColor = this.tutorial11.GetComponent<SpriteRenderer>().color;
-                                originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                                this.tutorial11.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                                fadeColor = this.tutorial11.GetComponent<SpriteRenderer>().color;
+                                fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                                this.tutorial11.GetComponent<SpriteRenderer>().color = fadeColor;
                             }
                         }
 
@@ -1792,9 +1789,9 @@ public partial class GameScript : MonoBehaviour
                             if (((this.tutorial12.GetComponent<SpriteRenderer>().color.a < 1f) &&
                                  (this.tutorial9Timer < 400f)))
                             {
-                                originalBGEColor = this.tutorial12.GetComponent<SpriteRenderer>().color;
-                                originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                                this.tutorial12.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                                fadeColor = this.tutorial12.GetComponent<SpriteRenderer>().color;
+                                fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                                this.tutorial12.GetComponent<SpriteRenderer>().color = fadeColor;
                             }
                         }
 
@@ -1811,9 +1808,9 @@ public partial class GameScript : MonoBehaviour
                         {
                             if ((this.tutorial13.GetComponent<SpriteRenderer>().color.a < 1f))
                             {
-                                originalBGEColor = this.tutorial13.GetComponent<SpriteRenderer>().color;
-                                originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                                this.tutorial13.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                                fadeColor = this.tutorial13.GetComponent<SpriteRenderer>().color;
+                                fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                                this.tutorial13.GetComponent<SpriteRenderer>().color = fadeColor;
                             }
                         }
 
@@ -1836,17 +1833,17 @@ public partial class GameScript : MonoBehaviour
                             if (((this.tutorial14.GetComponent<SpriteRenderer>().color.a < 1f) &&
                                  (this.tutorial11Timer == 0f)))
                             {
-                                originalBGEColor = this.tutorial14.GetComponent<SpriteRenderer>().color;
-                                originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                                this.tutorial14.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                                fadeColor = this.tutorial14.GetComponent<SpriteRenderer>().color;
+                                fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                                this.tutorial14.GetComponent<SpriteRenderer>().color = fadeColor;
                             }
                         }
 
                         if ((this.blackBehindScreen.GetComponent<SpriteRenderer>().color.a > (75f / 255f)))
                         {
-                            originalBGEColor = this.blackBehindScreen.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 75f / 255, (Time.deltaTime * 2f));
-                            this.blackBehindScreen.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.blackBehindScreen.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 75f / 255, (Time.deltaTime * 2f));
+                            this.blackBehindScreen.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
 
                         if ((this.beanCounter == 3))
@@ -1881,9 +1878,9 @@ public partial class GameScript : MonoBehaviour
                         {
                             if ((this.tutorial15.GetComponent<SpriteRenderer>().color.a < 1f))
                             {
-                                originalBGEColor = this.tutorial15.GetComponent<SpriteRenderer>().color;
-                                originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                                this.tutorial15.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                                fadeColor = this.tutorial15.GetComponent<SpriteRenderer>().color;
+                                fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                                this.tutorial15.GetComponent<SpriteRenderer>().color = fadeColor;
                             }
                         }
 
@@ -1916,9 +1913,9 @@ public partial class GameScript : MonoBehaviour
                         {
                             if ((this.tutorial16.GetComponent<SpriteRenderer>().color.a < 1f))
                             {
-                                originalBGEColor = this.tutorial16.GetComponent<SpriteRenderer>().color;
-                                originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                                this.tutorial16.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                                fadeColor = this.tutorial16.GetComponent<SpriteRenderer>().color;
+                                fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                                this.tutorial16.GetComponent<SpriteRenderer>().color = fadeColor;
                             }
                         }
 
@@ -1933,81 +1930,81 @@ public partial class GameScript : MonoBehaviour
 
                         if ((this.floorback_1.GetComponent<SpriteRenderer>().color.a < 1f))
                         {
-                            originalBGEColor = this.floorback_1.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                            this.floorback_1.GetComponent<SpriteRenderer>().color = originalBGEColor;
-                            this.floorback_2.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.floorback_1.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                            this.floorback_1.GetComponent<SpriteRenderer>().color = fadeColor;
+                            this.floorback_2.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
 
                         if ((this.back1_1.GetComponent<SpriteRenderer>().color.a < 1f))
                         {
-                            originalBGEColor = this.back1_1.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                            this.back1_1.GetComponent<SpriteRenderer>().color = originalBGEColor;
-                            this.back1_2.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.back1_1.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                            this.back1_1.GetComponent<SpriteRenderer>().color = fadeColor;
+                            this.back1_2.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
 
                         if ((this.back2_1.GetComponent<SpriteRenderer>().color.a < 1f))
                         {
-                            originalBGEColor = this.back2_1.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                            this.back2_1.GetComponent<SpriteRenderer>().color = originalBGEColor;
-                            this.back2_2.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.back2_1.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                            this.back2_1.GetComponent<SpriteRenderer>().color = fadeColor;
+                            this.back2_2.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
 
                         if ((this.mountain1.GetComponent<SpriteRenderer>().color.a < 1f))
                         {
-                            originalBGEColor = this.mountain1.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                            this.mountain1.GetComponent<SpriteRenderer>().color = originalBGEColor;
-                            this.mountain2.GetComponent<SpriteRenderer>().color = originalBGEColor;
-                            this.mountain3.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.mountain1.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                            this.mountain1.GetComponent<SpriteRenderer>().color = fadeColor;
+                            this.mountain2.GetComponent<SpriteRenderer>().color = fadeColor;
+                            this.mountain3.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
 
                         if ((this.cloud1.GetComponent<SpriteRenderer>().color.a < 1f))
                         {
-                            originalBGEColor = this.cloud1.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                            this.cloud1.GetComponent<SpriteRenderer>().color = originalBGEColor;
-                            this.cloud2.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.cloud1.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                            this.cloud1.GetComponent<SpriteRenderer>().color = fadeColor;
+                            this.cloud2.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
 
                         if ((this.wisp1.GetComponent<SpriteRenderer>().color.a < 1f))
                         {
-                            originalBGEColor = this.wisp1.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                            this.wisp1.GetComponent<SpriteRenderer>().color = originalBGEColor;
-                            this.wisp2.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.wisp1.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                            this.wisp1.GetComponent<SpriteRenderer>().color = fadeColor;
+                            this.wisp2.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
 
                         if ((this.hill1.GetComponent<SpriteRenderer>().color.a < 1f))
                         {
-                            originalBGEColor = this.hill1.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                            this.hill1.GetComponent<SpriteRenderer>().color = originalBGEColor;
-                            this.hill2.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.hill1.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                            this.hill1.GetComponent<SpriteRenderer>().color = fadeColor;
+                            this.hill2.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
 
                         if ((this.building1.GetComponent<SpriteRenderer>().color.a < 1f))
                         {
-                            originalBGEColor = this.building1.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                            this.building1.GetComponent<SpriteRenderer>().color = originalBGEColor;
-                            this.building2.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.building1.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                            this.building1.GetComponent<SpriteRenderer>().color = fadeColor;
+                            this.building2.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
 
                         if ((this.rocketship.GetComponent<SpriteRenderer>().color.a < 1f))
                         {
-                            originalBGEColor = this.rocketship.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                            this.rocketship.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.rocketship.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                            this.rocketship.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
 
                         if ((this.moon.GetComponent<SpriteRenderer>().color.a < 1f))
                         {
-                            originalBGEColor = this.moon.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                            this.moon.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.moon.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                            this.moon.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
 
                         break;
@@ -2028,9 +2025,9 @@ public partial class GameScript : MonoBehaviour
                         {
                             if ((this.tutorial17.GetComponent<SpriteRenderer>().color.a < 1f))
                             {
-                                originalBGEColor = this.tutorial17.GetComponent<SpriteRenderer>().color;
-                                originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                                this.tutorial17.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                                fadeColor = this.tutorial17.GetComponent<SpriteRenderer>().color;
+                                fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                                this.tutorial17.GetComponent<SpriteRenderer>().color = fadeColor;
                             }
                         }
 
@@ -2046,9 +2043,9 @@ public partial class GameScript : MonoBehaviour
                 {
                     if ((this.tutorial17.GetComponent<SpriteRenderer>().color.a > 0f))
                     {
-                        originalBGEColor = this.tutorial17.GetComponent<SpriteRenderer>().color;
-                        originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 0f, (Time.deltaTime * 4f));
-                        this.tutorial17.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                        fadeColor = this.tutorial17.GetComponent<SpriteRenderer>().color;
+                        fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 4f));
+                        this.tutorial17.GetComponent<SpriteRenderer>().color = fadeColor;
                     }
                     else
                     {
@@ -2062,9 +2059,9 @@ public partial class GameScript : MonoBehaviour
                 {
                     if ((this.tutorial16.GetComponent<SpriteRenderer>().color.a > 0f))
                     {
-                        originalBGEColor = this.tutorial16.GetComponent<SpriteRenderer>().color;
-                        originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 0f, (Time.deltaTime * 4f));
-                        this.tutorial16.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                        fadeColor = this.tutorial16.GetComponent<SpriteRenderer>().color;
+                        fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 4f));
+                        this.tutorial16.GetComponent<SpriteRenderer>().color = fadeColor;
                     }
                     else
                     {
@@ -2076,9 +2073,9 @@ public partial class GameScript : MonoBehaviour
                 {
                     if ((this.blackBehindScreen.GetComponent<SpriteRenderer>().color.a > 0f))
                     {
-                        originalBGEColor = this.blackBehindScreen.GetComponent<SpriteRenderer>().color;
-                        originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 0f, (Time.deltaTime * 2f));
-                        this.blackBehindScreen.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                        fadeColor = this.blackBehindScreen.GetComponent<SpriteRenderer>().color;
+                        fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 2f));
+                        this.blackBehindScreen.GetComponent<SpriteRenderer>().color = fadeColor;
                     }
                     else
                     {
@@ -2090,24 +2087,24 @@ public partial class GameScript : MonoBehaviour
                 // disabled only once alpha reaches 0, so this mostly repeats the fade above.
                 if ((this.blackBehindScreen.GetComponent<SpriteRenderer>().color.a > 0f))
                 {
-                    originalBGEColor = this.blackBehindScreen.GetComponent<SpriteRenderer>().color;
-                    originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 0f, (Time.deltaTime * 2f));
-                    this.blackBehindScreen.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                    fadeColor = this.blackBehindScreen.GetComponent<SpriteRenderer>().color;
+                    fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 2f));
+                    this.blackBehindScreen.GetComponent<SpriteRenderer>().color = fadeColor;
                 }
 
                 // The first score digit and the metre label fade in once the tutorial ends.
                 if ((this.scoreArray[0].GetComponent<SpriteRenderer>().color.a < 1f))
                 {
-                    originalBGEColor = this.scoreArray[0].GetComponent<SpriteRenderer>().color;
-                    originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                    this.scoreArray[0].GetComponent<SpriteRenderer>().color = originalBGEColor;
+                    fadeColor = this.scoreArray[0].GetComponent<SpriteRenderer>().color;
+                    fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                    this.scoreArray[0].GetComponent<SpriteRenderer>().color = fadeColor;
                 }
 
                 if ((this.scoreM.GetComponent<SpriteRenderer>().color.a < 1f))
                 {
-                    originalBGEColor = this.scoreM.GetComponent<SpriteRenderer>().color;
-                    originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 1f, (Time.deltaTime * 4f));
-                    this.scoreM.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                    fadeColor = this.scoreM.GetComponent<SpriteRenderer>().color;
+                    fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 4f));
+                    this.scoreM.GetComponent<SpriteRenderer>().color = fadeColor;
                 }
             }
 
@@ -2120,9 +2117,9 @@ public partial class GameScript : MonoBehaviour
                     Debug.Log("TUTORIAL FADE OUT");
                     if ((this.tutorial1.GetComponent<SpriteRenderer>().color.a > 0f))
                     {
-                        originalBGEColor = this.tutorial1.GetComponent<SpriteRenderer>().color;
-                        originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 0f, (Time.deltaTime * 4f));
-                        this.tutorial1.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                        fadeColor = this.tutorial1.GetComponent<SpriteRenderer>().color;
+                        fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 4f));
+                        this.tutorial1.GetComponent<SpriteRenderer>().color = fadeColor;
                     }
                     else
                     {
@@ -2135,9 +2132,9 @@ public partial class GameScript : MonoBehaviour
                 {
                     if ((this.tutorial2.GetComponent<SpriteRenderer>().color.a > 0f))
                     {
-                        originalBGEColor = this.tutorial2.GetComponent<SpriteRenderer>().color;
-                        originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 0f, (Time.deltaTime * 4f));
-                        this.tutorial2.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                        fadeColor = this.tutorial2.GetComponent<SpriteRenderer>().color;
+                        fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 4f));
+                        this.tutorial2.GetComponent<SpriteRenderer>().color = fadeColor;
                     }
                     else
                     {
@@ -2149,9 +2146,9 @@ public partial class GameScript : MonoBehaviour
                 {
                     if ((this.tutorial3.GetComponent<SpriteRenderer>().color.a > 0f))
                     {
-                        originalBGEColor = this.tutorial3.GetComponent<SpriteRenderer>().color;
-                        originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 0f, (Time.deltaTime * 4f));
-                        this.tutorial3.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                        fadeColor = this.tutorial3.GetComponent<SpriteRenderer>().color;
+                        fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 4f));
+                        this.tutorial3.GetComponent<SpriteRenderer>().color = fadeColor;
                     }
                     else
                     {
@@ -2163,9 +2160,9 @@ public partial class GameScript : MonoBehaviour
                 {
                     if ((this.tutorial4.GetComponent<SpriteRenderer>().color.a > 0f))
                     {
-                        originalBGEColor = this.tutorial4.GetComponent<SpriteRenderer>().color;
-                        originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 0f, (Time.deltaTime * 4f));
-                        this.tutorial4.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                        fadeColor = this.tutorial4.GetComponent<SpriteRenderer>().color;
+                        fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 4f));
+                        this.tutorial4.GetComponent<SpriteRenderer>().color = fadeColor;
                     }
                     else
                     {
@@ -2177,9 +2174,9 @@ public partial class GameScript : MonoBehaviour
                 {
                     if ((this.tutorial5.GetComponent<SpriteRenderer>().color.a > 0f))
                     {
-                        originalBGEColor = this.tutorial5.GetComponent<SpriteRenderer>().color;
-                        originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 0f, (Time.deltaTime * 4f));
-                        this.tutorial5.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                        fadeColor = this.tutorial5.GetComponent<SpriteRenderer>().color;
+                        fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 4f));
+                        this.tutorial5.GetComponent<SpriteRenderer>().color = fadeColor;
                     }
                     else
                     {
@@ -2191,9 +2188,9 @@ public partial class GameScript : MonoBehaviour
                 {
                     if ((this.tutorial6.GetComponent<SpriteRenderer>().color.a > 0f))
                     {
-                        originalBGEColor = this.tutorial6.GetComponent<SpriteRenderer>().color;
-                        originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 0f, (Time.deltaTime * 4f));
-                        this.tutorial6.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                        fadeColor = this.tutorial6.GetComponent<SpriteRenderer>().color;
+                        fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 4f));
+                        this.tutorial6.GetComponent<SpriteRenderer>().color = fadeColor;
                     }
                     else
                     {
@@ -2205,9 +2202,9 @@ public partial class GameScript : MonoBehaviour
                 {
                     if ((this.tutorial7.GetComponent<SpriteRenderer>().color.a > 0f))
                     {
-                        originalBGEColor = this.tutorial7.GetComponent<SpriteRenderer>().color;
-                        originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 0f, (Time.deltaTime * 4f));
-                        this.tutorial7.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                        fadeColor = this.tutorial7.GetComponent<SpriteRenderer>().color;
+                        fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 4f));
+                        this.tutorial7.GetComponent<SpriteRenderer>().color = fadeColor;
                     }
                     else
                     {
@@ -2221,9 +2218,9 @@ public partial class GameScript : MonoBehaviour
                     {
                         if ((this.tutorial8.GetComponent<SpriteRenderer>().color.a > 0f))
                         {
-                            originalBGEColor = this.tutorial8.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 0f, (Time.deltaTime * 4f));
-                            this.tutorial8.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.tutorial8.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 4f));
+                            this.tutorial8.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
                         else
                         {
@@ -2235,9 +2232,9 @@ public partial class GameScript : MonoBehaviour
                     {
                         if ((this.tutorial9.GetComponent<SpriteRenderer>().color.a > 0f))
                         {
-                            originalBGEColor = this.tutorial9.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 0f, (Time.deltaTime * 4f));
-                            this.tutorial9.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.tutorial9.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 4f));
+                            this.tutorial9.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
                         else
                         {
@@ -2250,9 +2247,9 @@ public partial class GameScript : MonoBehaviour
                 {
                     if ((this.tutorial10.GetComponent<SpriteRenderer>().color.a > 0f))
                     {
-                        originalBGEColor = this.tutorial10.GetComponent<SpriteRenderer>().color;
-                        originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 0f, (Time.deltaTime * 4f));
-                        this.tutorial10.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                        fadeColor = this.tutorial10.GetComponent<SpriteRenderer>().color;
+                        fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 4f));
+                        this.tutorial10.GetComponent<SpriteRenderer>().color = fadeColor;
                     }
                     else
                     {
@@ -2264,9 +2261,9 @@ public partial class GameScript : MonoBehaviour
                 {
                     if ((this.tutorial11.GetComponent<SpriteRenderer>().color.a > 0f))
                     {
-                        originalBGEColor = this.tutorial11.GetComponent<SpriteRenderer>().color;
-                        originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 0f, (Time.deltaTime * 4f));
-                        this.tutorial11.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                        fadeColor = this.tutorial11.GetComponent<SpriteRenderer>().color;
+                        fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 4f));
+                        this.tutorial11.GetComponent<SpriteRenderer>().color = fadeColor;
                     }
                     else
                     {
@@ -2280,9 +2277,9 @@ public partial class GameScript : MonoBehaviour
                     {
                         if ((this.tutorial12.GetComponent<SpriteRenderer>().color.a > 0f))
                         {
-                            originalBGEColor = this.tutorial12.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 0f, (Time.deltaTime * 4f));
-                            this.tutorial12.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.tutorial12.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 4f));
+                            this.tutorial12.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
                         else
                         {
@@ -2294,9 +2291,9 @@ public partial class GameScript : MonoBehaviour
                     {
                         if ((this.tutorial13.GetComponent<SpriteRenderer>().color.a > 0f))
                         {
-                            originalBGEColor = this.tutorial13.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 0f, (Time.deltaTime * 4f));
-                            this.tutorial13.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.tutorial13.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 4f));
+                            this.tutorial13.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
                         else
                         {
@@ -2309,9 +2306,9 @@ public partial class GameScript : MonoBehaviour
                 {
                     if ((this.tutorial14.GetComponent<SpriteRenderer>().color.a > 0f))
                     {
-                        originalBGEColor = this.tutorial14.GetComponent<SpriteRenderer>().color;
-                        originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 0f, (Time.deltaTime * 4f));
-                        this.tutorial14.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                        fadeColor = this.tutorial14.GetComponent<SpriteRenderer>().color;
+                        fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 4f));
+                        this.tutorial14.GetComponent<SpriteRenderer>().color = fadeColor;
                     }
                     else
                     {
@@ -2323,9 +2320,9 @@ public partial class GameScript : MonoBehaviour
                 {
                     if ((this.tutorial15.GetComponent<SpriteRenderer>().color.a > 0f))
                     {
-                        originalBGEColor = this.tutorial15.GetComponent<SpriteRenderer>().color;
-                        originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 0f, (Time.deltaTime * 4f));
-                        this.tutorial15.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                        fadeColor = this.tutorial15.GetComponent<SpriteRenderer>().color;
+                        fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 4f));
+                        this.tutorial15.GetComponent<SpriteRenderer>().color = fadeColor;
                     }
                     else
                     {
@@ -2341,9 +2338,9 @@ public partial class GameScript : MonoBehaviour
                     {
                         if ((this.tutorial16.GetComponent<SpriteRenderer>().color.a > 0f))
                         {
-                            originalBGEColor = this.tutorial16.GetComponent<SpriteRenderer>().color;
-                            originalBGEColor.a = Mathf.MoveTowards(originalBGEColor.a, 0f, (Time.deltaTime * 4f));
-                            this.tutorial16.GetComponent<SpriteRenderer>().color = originalBGEColor;
+                            fadeColor = this.tutorial16.GetComponent<SpriteRenderer>().color;
+                            fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 4f));
+                            this.tutorial16.GetComponent<SpriteRenderer>().color = fadeColor;
                         }
                         else
                         {
@@ -3247,9 +3244,9 @@ public partial class GameScript : MonoBehaviour
                 {
                     if ((this.great.GetComponent<SpriteRenderer>().color.a > 0f))
                     {
-                        c1091 = this.great.GetComponent<SpriteRenderer>().color;
-                        c1091.a = Mathf.MoveTowards(c1091.a, 0f, (Time.deltaTime * 1.5f));
-                        this.great.GetComponent<SpriteRenderer>().color = c1091;
+                        fadeColor = this.great.GetComponent<SpriteRenderer>().color;
+                        fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 1.5f));
+                        this.great.GetComponent<SpriteRenderer>().color = fadeColor;
                         if ((this.great.GetComponent<SpriteRenderer>().color.a == 0f))
                         {
                             this.great.SetActive(false);
@@ -3571,13 +3568,13 @@ public partial class GameScript : MonoBehaviour
                 {
                     this.chargeJumpDone = true;
                     Debug.Log("CHARGE1");
-                    foreach (Touch k2 in Input.touches)
+                    foreach (Touch touch in Input.touches)
                     {
-                        _touchPosition5 = Camera.main.ScreenToWorldPoint(new Vector3(k2.position.x, k2.position.y, 0));
-                        resLeft = this.jumpLeftButton.collider2D.OverlapPoint(_touchPosition5);
-                        resRight = this.jumpRightButton.collider2D.OverlapPoint(_touchPosition5);
-                        if (((this.jumpLeftButtonDown && (this.whichButtonPressed != true) && resLeft) ||
-                             (this.jumpRightButtonDown && this.whichButtonPressed && resRight)))
+                        touchWorldPosition = Camera.main.ScreenToWorldPoint(new Vector3(touch.position.x, touch.position.y, 0));
+                        onLeftButton = this.jumpLeftButton.collider2D.OverlapPoint(touchWorldPosition);
+                        onRightButton = this.jumpRightButton.collider2D.OverlapPoint(touchWorldPosition);
+                        if (((this.jumpLeftButtonDown && (this.whichButtonPressed != true) && onLeftButton) ||
+                             (this.jumpRightButtonDown && this.whichButtonPressed && onRightButton)))
                         {
                             this.chargeJumpDone = false;
                             break;
@@ -3587,11 +3584,11 @@ public partial class GameScript : MonoBehaviour
                     if ((Input.GetMouseButton(0) && Input.touchCount == 0))
                     {
                         Debug.Log("CLICK");
-                        _worldPosition15 = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-                        boolLeft = this.jumpLeftButton.collider2D.OverlapPoint(_worldPosition15);
-                        boolRight = this.jumpRightButton.collider2D.OverlapPoint(_worldPosition15);
-                        if (((this.jumpLeftButtonDown && (this.whichButtonPressed != true) && boolLeft) ||
-                             (this.jumpRightButtonDown && this.whichButtonPressed && boolRight)))
+                        mouseWorldPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+                        onLeftButton = this.jumpLeftButton.collider2D.OverlapPoint(mouseWorldPosition);
+                        onRightButton = this.jumpRightButton.collider2D.OverlapPoint(mouseWorldPosition);
+                        if (((this.jumpLeftButtonDown && (this.whichButtonPressed != true) && onLeftButton) ||
+                             (this.jumpRightButtonDown && this.whichButtonPressed && onRightButton)))
                         {
                             this.chargeJumpDone = false;
                         }
@@ -3608,8 +3605,8 @@ public partial class GameScript : MonoBehaviour
                     }
                 }
 
-                // modulePos raises every jump height level by 30.
-                modulePos = 30f;
+                // jumpHeightOffset raises every jump height level by 30.
+                jumpHeightOffset = 30f;
                 // A short jump hangs at its peak: it rises for the first half of jumpHoldTimer and
                 // sinks for the second half.
                 if ((((this.bigJump != true) && (this.jumpHoldTimer > 0f) && this.chargeJumpDone) &&
@@ -3631,7 +3628,7 @@ public partial class GameScript : MonoBehaviour
                 }
                 else if ((this.isFalling == true))
                 {
-                    if ((this.cat.transform.localPosition.y > 66f + modulePos))
+                    if ((this.cat.transform.localPosition.y > 66f + jumpHeightOffset))
                     {
                         this.cat.transform.localPosition = new Vector3(this.cat.transform.localPosition.x,
                             this.cat.transform.localPosition.y - ((46.8f * Time.deltaTime) * 2),
@@ -3642,7 +3639,7 @@ public partial class GameScript : MonoBehaviour
                                 GlobalsScript.aceJump4_Sprite;
                         }
                     }
-                    else if ((this.cat.transform.localPosition.y > 26f + modulePos))
+                    else if ((this.cat.transform.localPosition.y > 26f + jumpHeightOffset))
                     {
                         this.cat.transform.localPosition = new Vector3(this.cat.transform.localPosition.x,
                             this.cat.transform.localPosition.y - ((265.199982f * Time.deltaTime) * 2),
@@ -3653,7 +3650,7 @@ public partial class GameScript : MonoBehaviour
                                 GlobalsScript.aceJump5_Sprite;
                         }
                     }
-                    else if ((this.cat.transform.localPosition.y > -14f + modulePos))
+                    else if ((this.cat.transform.localPosition.y > -14f + jumpHeightOffset))
                     {
                         this.cat.transform.localPosition = new Vector3(this.cat.transform.localPosition.x,
                             this.cat.transform.localPosition.y - ((317.199982f * Time.deltaTime) * 2),
@@ -3669,13 +3666,13 @@ public partial class GameScript : MonoBehaviour
                                 GlobalsScript.aceJump5_Sprite;
                         }
                     }
-                    else if ((this.cat.transform.localPosition.y > -114f + modulePos))
+                    else if ((this.cat.transform.localPosition.y > -114f + jumpHeightOffset))
                     {
                         this.cat.transform.localPosition = new Vector3(this.cat.transform.localPosition.x,
                             this.cat.transform.localPosition.y - ((369.199982f * Time.deltaTime) * 2),
                             this.cat.transform.localPosition.z);
                         // This passes the y value through iPositionX, unlike the other bands.
-                        if ((GlobalsScript.iPositionX(this.cat.transform.localPosition.y) > -84f + modulePos))
+                        if ((GlobalsScript.iPositionX(this.cat.transform.localPosition.y) > -84f + jumpHeightOffset))
                         {
                             if (((this.hurtTimer == 0f) && (this.bigJump == true) && (this.isSliding != true)))
                             {
@@ -3730,7 +3727,7 @@ public partial class GameScript : MonoBehaviour
                 }
                 else
                 {
-                    if (((this.cat.transform.localPosition.y < -14f + modulePos) && (this.isFalling != true)))
+                    if (((this.cat.transform.localPosition.y < -14f + jumpHeightOffset) && (this.isFalling != true)))
                     {
                         this.cat.transform.localPosition = new Vector3(this.cat.transform.localPosition.x,
                             this.cat.transform.localPosition.y + (362.1f * Time.deltaTime * 2),
@@ -3743,7 +3740,7 @@ public partial class GameScript : MonoBehaviour
                     }
                     else
                     {
-                        if (((this.cat.transform.localPosition.y < 26f + modulePos) && (this.isFalling != true)))
+                        if (((this.cat.transform.localPosition.y < 26f + jumpHeightOffset) && (this.isFalling != true)))
                         {
                             this.cat.transform.localPosition = new Vector3(this.cat.transform.localPosition.x,
                                 this.cat.transform.localPosition.y + (311.1f * Time.deltaTime * 2),
@@ -3761,7 +3758,7 @@ public partial class GameScript : MonoBehaviour
                         }
                         else
                         {
-                            if ((((this.cat.transform.localPosition.y < 60f + modulePos) &&
+                            if ((((this.cat.transform.localPosition.y < 60f + jumpHeightOffset) &&
                                   (this.isFalling != true)) && (this.chargeJumpDone != true)))
                             {
                                 this.cat.transform.localPosition = new Vector3(this.cat.transform.localPosition.x,
@@ -3780,7 +3777,7 @@ public partial class GameScript : MonoBehaviour
                             }
                             else
                             {
-                                if ((((this.cat.transform.localPosition.y < 76f + modulePos) &&
+                                if ((((this.cat.transform.localPosition.y < 76f + jumpHeightOffset) &&
                                       (this.isFalling != true)) && (this.chargeJumpDone != true)))
                                 {
                                     // Reaching the top band marks the jump as a big jump, which
@@ -3958,25 +3955,25 @@ public partial class GameScript : MonoBehaviour
         // death it keeps the y it already has, so the slide-off below can move it.
         if ((this.slideWarning.activeInHierarchy == true))
         {
-            _touchPosition6 = 0f;
+            slideWarningY = 0f;
             if ((GlobalsScript.isDead == true))
             {
-                _touchPosition6 = this.slideWarning.transform.position.y;
+                slideWarningY = this.slideWarning.transform.position.y;
             }
             else
             {
-                _touchPosition6 = -125f;
+                slideWarningY = -125f;
             }
 
             if ((this.slideWarning.transform.position.x < 200f))
             {
                 this.slideWarning.transform.position =
-                    new Vector3(this.slideWarning.transform.position.x + (440f * Time.deltaTime), _touchPosition6,
+                    new Vector3(this.slideWarning.transform.position.x + (440f * Time.deltaTime), slideWarningY,
                         this.slideWarning.transform.position.z);
             }
             else
             {
-                this.slideWarning.transform.position = new Vector3(-280f, _touchPosition6,
+                this.slideWarning.transform.position = new Vector3(-280f, slideWarningY,
                     this.slideWarning.transform.position.z);
             }
         }
@@ -4013,10 +4010,10 @@ public partial class GameScript : MonoBehaviour
             {
                 if ((this.shoeIcon.GetComponent<SpriteRenderer>().color.a > (25f / 255)))
                 {
-                    c621 = this.shoeIcon.GetComponent<SpriteRenderer>().color;
-                    c621.a = Mathf.MoveTowards(c621.a, 0f, (Time.deltaTime * 3.5f));
-                    this.shoeIcon.GetComponent<SpriteRenderer>().color = c621;
-                    this.shoeTapIcon.GetComponent<SpriteRenderer>().color = c621;
+                    fadeColor = this.shoeIcon.GetComponent<SpriteRenderer>().color;
+                    fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 3.5f));
+                    this.shoeIcon.GetComponent<SpriteRenderer>().color = fadeColor;
+                    this.shoeTapIcon.GetComponent<SpriteRenderer>().color = fadeColor;
                     if ((this.shoeIcon.GetComponent<SpriteRenderer>().color.a <= (25f / 255)))
                     {
                         this.shoeIcon.GetComponent<SpriteRenderer>().color = new Color(
@@ -4035,9 +4032,9 @@ public partial class GameScript : MonoBehaviour
             {
                 if ((this.jumpWarning.GetComponent<SpriteRenderer>().color.a > (25f / 255)))
                 {
-                    c631 = this.jumpWarning.GetComponent<SpriteRenderer>().color;
-                    c631.a = Mathf.MoveTowards(c631.a, 0f, (Time.deltaTime * 3.5f));
-                    this.jumpWarning.GetComponent<SpriteRenderer>().color = c631;
+                    fadeColor = this.jumpWarning.GetComponent<SpriteRenderer>().color;
+                    fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 3.5f));
+                    this.jumpWarning.GetComponent<SpriteRenderer>().color = fadeColor;
                     if ((this.jumpWarning.GetComponent<SpriteRenderer>().color.a <= (25f / 255)))
                     {
                         this.jumpWarning.GetComponent<SpriteRenderer>().color = new Color(
@@ -4056,9 +4053,9 @@ public partial class GameScript : MonoBehaviour
             {
                 if ((this.flickWarning.GetComponent<SpriteRenderer>().color.a > (25f / 255)))
                 {
-                    c641 = this.flickWarning.GetComponent<SpriteRenderer>().color;
-                    c641.a = Mathf.MoveTowards(c641.a, 0f, (Time.deltaTime * 3.5f));
-                    this.flickWarning.GetComponent<SpriteRenderer>().color = c641;
+                    fadeColor = this.flickWarning.GetComponent<SpriteRenderer>().color;
+                    fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 3.5f));
+                    this.flickWarning.GetComponent<SpriteRenderer>().color = fadeColor;
                     if ((this.flickWarning.GetComponent<SpriteRenderer>().color.a <= (25f / 255)))
                     {
                         this.flickWarning.GetComponent<SpriteRenderer>().color = new Color(
@@ -4245,18 +4242,18 @@ public partial class GameScript : MonoBehaviour
         {
             if ((this.pauseBlackScreen.GetComponent<SpriteRenderer>().color.a < 0.7f))
             {
-                c651 = this.pauseBlackScreen.GetComponent<SpriteRenderer>().color;
-                c651.a = Mathf.MoveTowards(c651.a, 0.7f, (Time.deltaTime * 3.5f));
-                this.pauseBlackScreen.GetComponent<SpriteRenderer>().color = c651;
+                fadeColor = this.pauseBlackScreen.GetComponent<SpriteRenderer>().color;
+                fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0.7f, (Time.deltaTime * 3.5f));
+                this.pauseBlackScreen.GetComponent<SpriteRenderer>().color = fadeColor;
             }
         }
         else if ((this.pauseBlackScreen.activeInHierarchy == true && GlobalsScript.cutSceneFinished == true))
         {
             if ((this.pauseBlackScreen.GetComponent<SpriteRenderer>().color.a > 0f))
             {
-                c661 = this.pauseBlackScreen.GetComponent<SpriteRenderer>().color;
-                c661.a = Mathf.MoveTowards(c661.a, 0f, (Time.deltaTime * 3.5f));
-                this.pauseBlackScreen.GetComponent<SpriteRenderer>().color = c661;
+                fadeColor = this.pauseBlackScreen.GetComponent<SpriteRenderer>().color;
+                fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 3.5f));
+                this.pauseBlackScreen.GetComponent<SpriteRenderer>().color = fadeColor;
             }
             else
             {
@@ -4271,9 +4268,9 @@ public partial class GameScript : MonoBehaviour
         {
             if ((this.blackScreen.GetComponent<SpriteRenderer>().color.a < 1f))
             {
-                c671 = this.blackScreen.GetComponent<SpriteRenderer>().color;
-                c671.a = Mathf.MoveTowards(c671.a, 1f, (Time.deltaTime * 2f));
-                this.blackScreen.GetComponent<SpriteRenderer>().color = c671;
+                fadeColor = this.blackScreen.GetComponent<SpriteRenderer>().color;
+                fadeColor.a = Mathf.MoveTowards(fadeColor.a, 1f, (Time.deltaTime * 2f));
+                this.blackScreen.GetComponent<SpriteRenderer>().color = fadeColor;
             }
             else
             {
@@ -4287,9 +4284,9 @@ public partial class GameScript : MonoBehaviour
             // opens from black.
             if (GlobalsScript.cutSceneFinished == true)
             {
-                c681 = this.blackScreen.GetComponent<SpriteRenderer>().color;
-                c681.a = Mathf.MoveTowards(c681.a, 0f, (Time.deltaTime * 2f));
-                this.blackScreen.GetComponent<SpriteRenderer>().color = c681;
+                fadeColor = this.blackScreen.GetComponent<SpriteRenderer>().color;
+                fadeColor.a = Mathf.MoveTowards(fadeColor.a, 0f, (Time.deltaTime * 2f));
+                this.blackScreen.GetComponent<SpriteRenderer>().color = fadeColor;
             }
         }
     }
