@@ -1149,10 +1149,8 @@ public partial class GameScript : MonoBehaviour
 
                 if ((this.fartFlash.GetComponent<SpriteRenderer>().color.a <= (25f / 255)))
                 {
-                    this.fartFlash.GetComponent<SpriteRenderer>().color = new Color(
-                        this.fartFlash.GetComponent<SpriteRenderer>().color.r,
-                        this.fartFlash.GetComponent<SpriteRenderer>().color.g,
-                        this.fartFlash.GetComponent<SpriteRenderer>().color.b, 0f);
+                    fadeColor = this.fartFlash.GetComponent<SpriteRenderer>().color;
+                    this.fartFlash.GetComponent<SpriteRenderer>().color = new Color(fadeColor.r, fadeColor.g, fadeColor.b, 0f);
                 }
             }
             else
